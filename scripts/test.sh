@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds everything, makes the test database from db/ and runs the tests under Mono.
+set -e
+root="$(cd "$(dirname "$0")/.." && pwd)"
+cd "$root"
+dotnet build financeiro2.slnx -nologo -v q
+bash scripts/db.sh financeiro_test
+cd bin
+export MONO_IOMAP=all
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+xvfb-run -a mono "$runner" tests.dll -noshadow "$@"
