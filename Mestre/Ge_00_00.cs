@@ -37,6 +37,7 @@ namespace Mestre
         {
             mestre = this;
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1200, 760);
             WindowState = FormWindowState.Maximized;
             menuStrip1.Items.Add(menuProgramas);
             MainMenuStrip = menuStrip1;

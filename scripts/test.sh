@@ -8,4 +8,9 @@ bash scripts/db.sh financeiro_test
 cd bin
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$runner" tests.dll -noshadow "$@"
+set +e
+xvfb-run -a mono "$runner" tests.dll -noshadow "$@" | tee ../obj/tests.log
+rc=${PIPESTATUS[0]}
+# The closing line in the plain form: N passed, N failed.
+awk -F'[:,] *' '/Total:/ { print "tests: " $2 - $4 - $6 - $8 " passed, " $4 + $6 " failed, " $8 " skipped" }' ../obj/tests.log
+exit $rc

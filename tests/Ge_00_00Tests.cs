@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using financeiro2;
 using Mestre;
