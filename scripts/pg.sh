@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
-# Starts a PostgreSQL of this project's own on 127.0.0.1:5433 (data in .pgdata/), unless one runs there.
+# Starts a PostgreSQL of this project's own on 127.0.0.1:5433 (data in /tmp/financeiro2-pgdata), unless one runs there.
 set -e
 root="$(cd "$(dirname "$0")/.." && pwd)"
 bin=/usr/lib/postgresql/15/bin
-data="$root/.pgdata"
+data=/tmp/financeiro2-pgdata
 pg_isready -q -h 127.0.0.1 -p 5433 && exit 0
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 if [ ! -f "$data/PG_VERSION" ]; then
