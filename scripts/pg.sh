@@ -1,7 +1,6 @@
 #!/usr/bin/env bash
 # Starts a PostgreSQL of this project's own on 127.0.0.1:5433 (data in /tmp/financeiro2-pgdata), unless one runs there.
 set -e
-root="$(cd "$(dirname "$0")/.." && pwd)"
 bin=/usr/lib/postgresql/15/bin
 data=/tmp/financeiro2-pgdata
 pg_isready -q -h 127.0.0.1 -p 5433 && exit 0
