@@ -49,44 +49,44 @@ namespace financeiro2
                 cbUF.Text = linhaCli[0]["estado"].ToString();
                 cbCidade.Items.Add(linhaCli[0]["cidade"].ToString());
                 cbCidade.SelectedIndex = 0;
+                string codm = linhaCli[0]["cod_multa"].ToString();
+                string codj = linhaCli[0]["codigo_juros"].ToString();
+                string codd = linhaCli[0]["codigo_desconto"].ToString();
+                string cod_juros = string.IsNullOrEmpty(codj.ToString()) ? linhas[0]["codigo_juros"].ToString() : codj.ToString();
+                string cod_desconto = string.IsNullOrEmpty(codd.ToString()) ? linhas[0]["codigo_desconto"].ToString() : codd.ToString();
+                string cod_multa = string.IsNullOrEmpty(codm.ToString()) ? linhas[0]["cod_multa"].ToString() : codm.ToString();
                 for (int i = 0; i < cbJuros.Items.Count; i++)
                 {
                     // An item matches when the first character of its text equals the stored code,
                     // so codes must be a single digit. "2- Percentual" still matches "2". If more
                     // than one item matched, the last one would win.
-                    if (cbJuros.Items[i].ToString().Substring(0, 1) == linhaCli[0]["codigo_juros"].ToString())
+                    if (cbJuros.Items[i].ToString().Substring(0, 1) == cod_juros)
                     {
                         cbJuros.SelectedIndex = i;
                     }
                 }
                 for (int i = 0; i < cbMulta.Items.Count; i++)
                 {
-                    if (cbMulta.Items[i].ToString().Substring(0, 1) == linhaCli[0]["cod_multa"].ToString())
+                    if (cbMulta.Items[i].ToString().Substring(0, 1) == cod_multa)
                     {
                         cbMulta.SelectedIndex = i;
                     }
                 }
                 for (int i = 0; i < cbDesconto.Items.Count; i++)
                 {
-                    if (cbDesconto.Items[i].ToString().Substring(0, 1) == linhaCli[0]["codigo_desconto"].ToString())
+                    if (cbDesconto.Items[i].ToString().Substring(0, 1) == cod_desconto)
                     {
                         cbDesconto.SelectedIndex = i;
                     }
                 }
 
-                string codm = linhaCli[0]["cod_multa"].ToString();
                 string pm = linhaCli[0]["perc_multa"].ToString();
-                string codj = linhaCli[0]["codigo_juros"].ToString();
                 string pj = linhaCli[0]["perc_juros"].ToString();
-                string codd = linhaCli[0]["codigo_desconto"].ToString();
                 string pd = linhaCli[0]["perc_desconto"].ToString();
                 string ndp = linhaCli[0]["nro_dias_protesto"].ToString();
 
                 // Each client setting falls back to the company setting when it is empty. Values
                 // that are set on the client, including "0", are kept as they are.
-                string cod_juros = string.IsNullOrEmpty(codj.ToString()) ? linhas[0]["codigo_juros"].ToString() : codj.ToString();
-                string cod_desconto = string.IsNullOrEmpty(codd.ToString()) ? linhas[0]["codigo_desconto"].ToString() : codd.ToString();
-                string cod_multa = string.IsNullOrEmpty(codm.ToString()) ? linhas[0]["redespacho"].ToString() : codm.ToString();
                 double perc_juros = Convert.ToDouble(string.IsNullOrEmpty(pj.ToString()) ? linhas[0]["perc_juros"].ToString() : pj.ToString());
                 double perc_desc = Convert.ToDouble(string.IsNullOrEmpty(pd.ToString()) ? linhas[0]["perc_desconto"].ToString() : pd.ToString());
                 double perc_multa = Convert.ToDouble(string.IsNullOrEmpty(pm.ToString()) ? linhas[0]["perc_multa"].ToString() : pm.ToString());
@@ -96,12 +96,11 @@ namespace financeiro2
                 txtPercJuros.Text = perc_juros.ToString();
                 txtPercMulta.Text = perc_multa.ToString();
                 txtPercDesconto.Text = perc_desc.ToString();
-                // The value is the title amount multiplied by the rate as stored, rounded to 2
-                // places. For example, valor 150.00 and perc_multa 0.02 give 3.00, while a stored
-                // 2 would give 300.00.
-                txtValorMulta.Text = (Math.Round(Convert.ToDouble(drTit["valor"]) * perc_multa, 2)).ToString();
-                txtValorJuros.Text = (Math.Round(Convert.ToDouble(drTit["valor"]) * perc_juros, 2)).ToString();
-                txtValorDesconto.Text = (Math.Round(Convert.ToDouble(drTit["valor"]) * perc_desc, 2)).ToString();
+                // The rates are stored in percent points (as Fn_03_00 reads them), so valor 150.00
+                // and perc_multa 2 give 3.00, rounded to 2 places.
+                txtValorMulta.Text = (Math.Round(Convert.ToDouble(drTit["valor"]) * perc_multa / 100, 2)).ToString();
+                txtValorJuros.Text = (Math.Round(Convert.ToDouble(drTit["valor"]) * perc_juros / 100, 2)).ToString();
+                txtValorDesconto.Text = (Math.Round(Convert.ToDouble(drTit["valor"]) * perc_desc / 100, 2)).ToString();
             }
             // The static reference is set last, so other forms can reach this instance only after
             // the fields have been filled.
@@ -363,8 +362,9 @@ namespace financeiro2
                 alteraBoleto.alteracaoPrazo = alteracaoPrazo;
                 // Fim Alterar Prazo Para Aceite do Pagador
                 Mestre.classes.Banco.PIX_Banco_Brasil cobranca = new Mestre.classes.Banco.PIX_Banco_Brasil(Fn_24_00.fn_24_00.ambiente_boleto);
-                // Whatever text the API wrapper returns is shown to the user unchanged.
+                // The API wrapper's text is shown, followed by the log result when the bank accepted the change.
                 string retorno = cobranca.AlterarBoleto(alteraBoleto,drTitulo, configBanco);
+                if (cobranca.Alterado) retorno += Environment.NewLine + AlterarBoleto(drTitulo);
                 MessageBox.Show(retorno, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 
                 // The parent list is refreshed before closing so it shows the bank's state after
