@@ -45,6 +45,79 @@ INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, da
     (402, 1, 402, 402, 'CLIENTE BB PADRAO ME', 1, '01/12/2026', '20/01/2027', 250.00, '001', '1234', '12345', '17', '12345670000000402', ''),
     (403, 1, 403, 401, 'CLIENTE BB PROPRIO LTDA', 1, '01/12/2026', '10/02/2027', 90.00, '001', '1234', '12345', '17', '12345670000000403', '');
 
+-- Fn_06_00/Fn_06_30 (contracts and service contracts), ids 200-299: the company's trade data, phone and e-mail
+-- (contract header); clients 201 (company) and 202 (person) with address, phone and e-mail; salesperson 203
+-- (number 203); unit 201; products 201-202; sales orders 199 (closed, of contract 199, concluded), 200 (of contract
+-- 200, in progress), 201 and 202 (open, to base contracts on); template 'LOCACAO PADRAO'; accounts 111 cash, 112 clients, 113 card receivable, 311 contract
+-- revenue; parameters 25 (credit 311), 26 (cash 111), 48 (contract text), 62 (last contract number 200); payment
+-- types (tabela 25) and those the company takes; cash register 'CAIXA 01' (password 1111), open.
+INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
+    (201, 'CONSTRUTORA HORIZONTE LTDA', '12345678000195'),
+    (202, 'CARLOS PEREIRA', '39053344705'),
+    (203, 'MARCOS VENDEDOR', '11122233396');
+INSERT INTO diversos_juridica (record_id, empresa_id, inscricao_estadual, nome_fantasia, inscricao_municipal, cnae_fiscal) VALUES
+    (200, 1, '110042490114', 'DEMONSTRACAO', '1234567', '7732201'),
+    (201, 201, '111222333444', 'HORIZONTE', '', '4120400');
+INSERT INTO diversos_fisica (record_id, empresa_id, rg, carteira_profissional) VALUES (200, 202, '12.345.678-9', '1234567');
+INSERT INTO diversos_enderecos (record_id, empresa_id, tipo_endereco, endereco, numero_imovel, bairro, cidade, estado, cep) VALUES
+    (201, 201, 1, 'AVENIDA DAS OBRAS', '1500', 'JARDIM AMERICA', 'SAO PAULO', 'SP', '01430000'),
+    (202, 202, 1, 'RUA DAS ACACIAS', '45', 'VILA NOVA', 'CAMPINAS', 'SP', '13020100');
+INSERT INTO diversos_contatos (record_id, empresa_id, local, tipo, descricao) VALUES
+    (200, 1, 1, 1, '(11) 3333-4444'), (201, 1, 1, 3, 'contato@demonstracao.com.br'),
+    (202, 201, 1, 1, '(11) 98888-7777'), (203, 201, 1, 3, 'compras@horizonte.com.br'),
+    (204, 202, 1, 1, '(19) 97777-6666'), (205, 202, 1, 3, 'carlos.pereira@email.com.br');
+INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero) VALUES
+    (201, 1, 201, 1, 0), (202, 1, 202, 1, 0), (203, 1, 203, 4, 203);
+INSERT INTO unidade (record_id, abreviado) VALUES (201, 'UN');
+INSERT INTO estoque (record_id, empresa_id, codigo, nome, unidade, medida_saida, quantidade, marca) VALUES
+    (201, 1, 'LOC-001', 'BETONEIRA 400 LITROS', 201, 201, 10, 'MAQBRAS'),
+    (202, 1, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 201, 201, 50, 'TUBOFORTE');
+INSERT INTO pedido (record_id, empresa_id, uso, pedido, itens, cliente_id, vendedor, situacao, pedido_original, emissao, hora) VALUES
+    (199, 1, 1, 199, 1, 201, 203, true, 'CT0199', '01/11/2026 09:00', '09:00'),
+    (200, 1, 1, 200, 1, 201, 203, false, 'CT0200', '01/12/2026 09:00', '09:00'),
+    (201, 1, 1, 201, 2, 201, 203, false, '', '10/12/2026 10:00', '10:00'),
+    (202, 1, 1, 202, 1, 202, 203, false, '', '11/12/2026 11:00', '11:00');
+INSERT INTO pedido_item (record_id, item, empresa_id, uso, pedido, codigo, produto, marca, unidade, unidade_nro, estoque_id, produto_id, cfo, quantidade, unitario) VALUES
+    (199, 1, 1, 1, 199, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 4, 25.5),
+    (200, 1, 1, 1, 200, 'LOC-001', 'BETONEIRA 400 LITROS', 'MAQBRAS', 'UN', 201, 201, 201, '5949', 1, 350),
+    (201, 1, 1, 1, 201, 'LOC-001', 'BETONEIRA 400 LITROS', 'MAQBRAS', 'UN', 201, 201, 201, '5949', 2, 350),
+    (202, 2, 1, 1, 201, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 10, 25.5),
+    (203, 1, 1, 1, 202, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 4, 25.5);
+INSERT INTO caixa_movimento (record_id, empresa_id, pedido, uso, tipo, parcela, parcelas, valor, vencimento, data, diversos_id, historico) VALUES
+    (199, 1, 199, 1, 8, 1, 1, 102, '01/11/2026', '01/11/2026 09:00', 201, 1),
+    (200, 1, 200, 1, 8, 1, 1, 350, '01/12/2026', '01/12/2026 09:00', 201, 1);
+INSERT INTO empresa_contratos (record_id, empresa_id, cliente_id, numero, clausula_id, implantacao, observacao, responsavel) VALUES
+    (199, 1, 199, 199, 0, '01/11/2026', 'Contrato de Locação Pedido Nº 199', 'LOCACAO PADRAO|30/11/2026|1|201'),
+    (200, 1, 200, 200, 0, '01/12/2026', 'Contrato de Locação Pedido Nº 200', 'LOCACAO PADRAO|31/12/2026|0|201');
+INSERT INTO clausuras_contratuais (record_id, empresa_id, tipo_documento, nome_documento, logotipo, descricao) VALUES
+    (200, 1, 'CONTRATO', 'LOCACAO PADRAO', true,
+'CONTRATO DE LOCAÇÃO Nº #numero_contrato
+
+LOCADORA: #nome_empresa (#nome_fantasia_empresa), CNPJ #cnpj_empresa, IE #inscricao_estadual_empresa, #nome_rua_empresa, #numero_imovel_empresa, #bairro_empresa, #cidade_empresa/#estado_empresa, CEP #cep_empresa, telefone #telefone_empresa, e-mail #email_empresa.
+LOCATÁRIO: #nome_cliente_fornecedor, CPF/CNPJ #cpf_cnpj_cliente_fornecedor, #nome_rua_cliente_fornecedor, #numero_imovel_cliente_fornecedor, #bairro_cliente_fornecedor, #cidade_cliente_fornecedor/#estado_rua_cliente_fornecedor, CEP #cep_cliente_fornecedor, telefone #telefone_cliente_fornecedor, e-mail #email_cliente_fornecedor.
+OBJETO: #descricao_contrato, conforme o pedido #pedido_contrato.
+PRAZO: de #data_inicio_contrato a #data_fim_contrato, #tempo_contrato (#tempo_extenso) dias.
+VALOR: R$ #valor_contrato (#valor_extenso).
+
+#cidade_empresa, #data_completa.');
+INSERT INTO contas (record_id, empresa_id, auxiliar, descricao) VALUES
+    (200, 1, 111, 'CAIXA GERAL'), (201, 1, 112, 'CLIENTES A RECEBER'), (202, 1, 113, 'CIELO - CARTOES A RECEBER'), (203, 1, 311, 'RECEITA DE CONTRATOS');
+INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string) VALUES
+    (200, 1, 25, 311, ''), (201, 1, 26, 111, ''), (202, 1, 48, 0, ''), (203, 1, 62, 200, '');
+INSERT INTO tabelasitens (record_id, tabela_id, item, descricao) VALUES
+    (201, 25, 1, 'DINHEIRO'), (202, 25, 2, 'CARTÃO DÉBITO'), (203, 25, 3, 'CARTÃO CRÉDITO'), (204, 25, 4, 'CHEQUE'),
+    (205, 25, 5, 'CREDIÁRIO'), (206, 25, 6, 'BOLETO'), (208, 25, 8, 'DUPLICATA'), (219, 25, 19, 'TRANSFERÊNCIA BANCÁRIA'),
+    (221, 25, 21, 'VALE ALIMENTAÇÃO'), (222, 25, 22, 'VALE REFEIÇÃO'), (223, 25, 23, 'VALE PRESENTE'), (224, 25, 24, 'VALE COMBUSTÍVEL'),
+    (225, 25, 25, 'OUTROS'), (228, 25, 28, 'CARTÃO DE CRÉDITO À VISTA'), (229, 25, 29, 'PGTO ONLINE'), (230, 25, 30, 'PIX'),
+    (232, 25, 32, 'CASHBACK'), (233, 25, 33, 'PIX PARCELADO'), (234, 25, 34, 'CARTÃO DE CRÉDITO VISA'),
+    (235, 25, 35, 'CARTÃO DE CRÉDITO MASTERCARD'), (236, 25, 36, 'CARTÃO DE CRÉDITO AMEX'), (237, 25, 37, 'CARTÃO DE CRÉDITO ELO');
+INSERT INTO empresa_pagamentos (record_id, empresa_id, item, opcao) VALUES
+    (201, 1, 1, true), (202, 1, 2, true), (203, 1, 3, true), (204, 1, 4, true), (205, 1, 5, true), (206, 1, 6, true),
+    (208, 1, 8, true), (219, 1, 19, true), (221, 1, 21, true), (222, 1, 22, true), (223, 1, 23, true), (224, 1, 24, true),
+    (225, 1, 25, true), (228, 1, 28, true), (229, 1, 29, true), (230, 1, 30, true);
+INSERT INTO empresa_senhas (record_id, empresa_id, usuario, senha, tipo_usuario) VALUES (200, 1, 'CAIXA 01', '1111', 1);
+INSERT INTO caixa (record_id, empresa_id, descricao, status) VALUES (200, 1, 'CAIXA 01', true);
+
 -- Screens add their rows above this line.
 -- Serial columns continue after the ids given above.
 DO $$

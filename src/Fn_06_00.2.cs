@@ -326,13 +326,12 @@ namespace financeiro2
             dicionario.Add("#tempo_contrato", tempo.ToString());
             dicionario.Add("#pedido_contrato", Pedido.ToString());
             dicionario.Add("#valor_contrato", lblTotal.Text);
-            // The total comes from the label formatted with "n2"; commas become dots before
-            // conversion, so this relies on the label having no thousand separator and on the
-            // current culture reading the dot as decimal.
-            dicionario.Add("#valor_extenso", gera_valor_extenso.Extenso_Valor(Convert.ToDecimal(lblTotal.Text.Replace(",", "."))));
+            // The total comes from the label formatted with "n2" in the current culture and is
+            // read back in that culture.
+            dicionario.Add("#valor_extenso", gera_valor_extenso.Extenso_Valor(Convert.ToDecimal(lblTotal.Text)));
             // The amount-in-words routine is reused for days, with the currency words removed;
             // zero days is written as "Zero".
-            dicionario.Add("#tempo_extenso", (tempo == 0) ? "Zero" : gera_valor_extenso.Extenso_Valor(Convert.ToDecimal(tempo)).ToString().Replace("Real", "").Replace("Reais", "").Trim());
+            dicionario.Add("#tempo_extenso", (tempo == 0) ? "Zero" : gera_valor_extenso.Extenso_Valor(Convert.ToDecimal(tempo)).ToString().Replace("Reais", "").Replace("Real", "").Trim());
             dicionario.Add("#ano_atual", DateTime.Now.Year.ToString());
             dicionario.Add("#mes_atual", DateTime.Now.Month.ToString());
             dicionario.Add("#mes_ano_atual", DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString());

@@ -1,5 +1,4 @@
 using Meus_Controles;
-using compras;
 using financeiro;
 using Mestre;
 using Newtonsoft.Json;

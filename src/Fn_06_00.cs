@@ -303,8 +303,8 @@ namespace financeiro2
                     if (dts2.empresa_contratos.Rows.Count > 0)
                     {
                         if (dts2.empresa_contratos.Rows[0]["clausula_id"].ToString() == "0") rbLocacao.Checked = true;
-                        else if (dts2.empresa_contratos.Rows[0]["clausula_id"].ToString() == "1") rbVendas.Checked = true;
-                        else if (dts2.empresa_contratos.Rows[0]["clausula_id"].ToString() == "2") rbCompras.Checked = true;
+                        else if (dts2.empresa_contratos.Rows[0]["clausula_id"].ToString() == "1") rbCompras.Checked = true;
+                        else if (dts2.empresa_contratos.Rows[0]["clausula_id"].ToString() == "2") rbVendas.Checked = true;
                         txtPedido.Text = dts2.empresa_contratos.Rows[0]["numero"].ToString();
                         // Pedido is parsed from the numero column; an empty or non-numeric value
                         // throws here, before any linked order is loaded.
@@ -378,6 +378,7 @@ namespace financeiro2
 
         private void tbrNovo_Click(object sender, EventArgs e)
         {
+            Novo();
         }
 
         private void btnLocContrato_Click(object sender, EventArgs e)
@@ -394,6 +395,7 @@ namespace financeiro2
 
         private void tbrFinalizar_Click(object sender, EventArgs e)
         {
+            btnFechar_Click(sender, e);
         }
 
         private void btnAvancarP_Click(object sender, EventArgs e)

@@ -58,12 +58,13 @@ namespace Mestre.classes
         /// <summary>
         /// One statement per changed row of a typed table, by its RowState: Added → INSERT (record_id left to the
         /// database, null cells left to their defaults), Modified → UPDATE by record_id, Deleted → DELETE by record_id.
-        /// Only the typed table's own columns are written, not those a Merge added.
+        /// Only the columns the database table has are written, not those a query joined in.
         /// </summary>
         private List<string> UpdateTabela(DataTable tabela, string nome)
         {
-            List<string> colunas = ((DataTable)Activator.CreateInstance(tabela.GetType())).Columns.Cast<DataColumn>()
-                .Select(c => c.ColumnName).Where(c => c != "record_id").ToList();
+            HashSet<string> doBanco = new HashSet<string>(Consulta.RetornaDataSet("SELECT column_name FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = @p0",
+                nome).Tables[0].AsEnumerable().Select(r => r[0].ToString()));
+            List<string> colunas = tabela.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => c != "record_id" && doBanco.Contains(c)).ToList();
             List<string> sql = new List<string>();
             foreach (DataRow linha in tabela.Rows)
             {

@@ -34,6 +34,9 @@ namespace dataset
                 Colunas<DateTime>("emissao", "entrega", "lancamento", "data_servidor");
                 Colunas<decimal>("total_pedido", "comissao_vendedor", "valor_troco");
                 Colunas<string>("pedido_original", "hora", "nome_maquina_uso", "observacao");
+                // Shown by Fn_06_00's linked-orders grid, which binds them before its query brings them.
+                Colunas<int>("nota");
+                Colunas<string>("cliente", "modelo_nota");
             }
 
             public pedidoRow NewpedidoRow()
