@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Mestre;
@@ -30,6 +34,30 @@ namespace tests
             ((ToolStripMenuItem)Ge_00_00.mestre.menuProgramas.DropDownItems[programa]).PerformClick();
             Application.DoEvents();
             return Ge_00_00.mestre.ActiveMdiChild;
+        }
+
+        /// <summary>
+        /// Runs acao while a timer closes each modal dialog it opens (a MessageBox blocks under Xvfb),
+        /// after handing it to noDialogo; returns the dialogs' texts (a MessageBox's message).
+        /// </summary>
+        protected static List<string> FechandoDialogos(Action acao, Action<Form> noDialogo = null)
+        {
+            List<string> textos = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        textos.Add(dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialogo) as string ?? dialogo.Text);
+                        noDialogo?.Invoke(dialogo);
+                        dialogo.Close();
+                    }
+                };
+                timer.Start();
+                acao();
+            }
+            return textos;
         }
     }
 }
