@@ -118,6 +118,81 @@ INSERT INTO empresa_pagamentos (record_id, empresa_id, item, opcao) VALUES
 INSERT INTO empresa_senhas (record_id, empresa_id, usuario, senha, tipo_usuario) VALUES (200, 1, 'CAIXA 01', '1111', 1);
 INSERT INTO caixa (record_id, empresa_id, descricao, status) VALUES (200, 1, 'CAIXA 01', true);
 
+-- Fn_19_00 PDV's closed sales (coupon, print, reversal, carnê, boleto), ids 550-599, orders and titles 5501-5599,
+-- nrocomum 55000-55999: customer 550 with address (boletos); unit 550; products 5501 and 5502 (by lots, lot 550); cash register 550 (open);
+-- orders 5501 (rows 550-559) and 5502 (rows 560-569, the one the tests reverse) closed without coupon as "Fechar Venda"
+-- writes them: 2 x 5501 + 3 x 5502 (lot L5501) = 77,30, paid 37,30 in cash and 40,00 by boleto in two titles
+-- (5501-5502, 5503-5504), stock already lowered; order 5503 (rows 570-579) closed with CF-e coupon 5503.
+INSERT INTO diversos (record_id, nome, cgc_cic) VALUES (550, 'JOSE DOS SANTOS', '87654321937');
+INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero) VALUES (550, 1, 550, 1, 0);
+INSERT INTO diversos_enderecos (record_id, empresa_id, tipo_endereco, endereco, numero_imovel, bairro, cidade, estado, cep) VALUES
+    (550, 550, 1, 'RUA DO COMERCIO', '55', 'CENTRO', 'CAMPINAS', 'SP', '13010-050');
+INSERT INTO unidade (record_id, abreviado) VALUES (550, 'UN');
+INSERT INTO estoque (record_id, empresa_id, codigo, nome, codigo_barra, unidade, medida_saida, tipo, quantidade, controla_lote) VALUES
+    (550, 1, '5501', 'CAFE TORRADO 500G', '7891000550103', 550, 550, 1, 15, false),
+    (551, 1, '5502', 'ACUCAR CRISTAL 1KG', '7891000550202', 550, 550, 1, 27, true);
+INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor) VALUES (550, 1, '5501', 1, 25.90), (551, 1, '5502', 1, 8.50);
+INSERT INTO produtos_lote (record_id, empresa_id, codigo, lote, quantidade, validade) VALUES (550, 1, '5502', 'L5501', 27, '31/12/2030');
+INSERT INTO caixa (record_id, empresa_id, descricao, status) VALUES (550, 1, 'CAIXA PDV', true);
+INSERT INTO pedido (record_id, empresa_id, uso, pedido, itens, cliente_id, vendedor, situacao, em_uso, status, caixa, atualizou_estoque,
+        emissao, entrega, lancamento, data_servidor, hora, nrocomum, total_pedido, nome_maquina_uso) VALUES
+    (550, 1, 1, 5501, 2, 550, 1, true, false, true, true, true, '12/12/2026 10:00', '12/12/2026 10:00', '12/12/2026 10:00', '12/12/2026 10:00', '10:00', 55000, 77.30, 'PDV01');
+INSERT INTO pedido_item (record_id, item, empresa_id, uso, pedido, codigo, atualizou_estoque, unidade, produto, unidade_nro, estoque_id, produto_id,
+        quantidade, unitario, cfo, lotes) VALUES
+    (550, 1, 1, 1, 5501, '5501', true, 'UN', 'CAFE TORRADO 500G', 550, 550, 550, 2, 25.90, '5102', ''),
+    (551, 2, 1, 1, 5501, '5502', true, 'UN', 'ACUCAR CRISTAL 1KG', 550, 551, 551, 3, 8.50, '5102', 'L5501;3;2;5502;550');
+INSERT INTO caixa_movimento (record_id, empresa_id, caixa_id, tipo, vencimento, pedido, uso, parcela, parcelas, historico, cnpj_cic, valor, auxiliar,
+        diversos_id, nome_conta, hora, data, status, nrocomum, titulo, datalimitedesconto) VALUES
+    (550, 1, 550, 1, '12/12/2026', 5501, 1, 1, 1, 1, '87654321937', 37.30, 111, 550, 'JOSE DOS SANTOS-87654321937', '10:00', '12/12/2026 10:00', false, 55001, 0, '12/12/2026'),
+    (551, 1, 550, 6, '12/01/2027', 5501, 1, 1, 2, 1, '87654321937', 20.00, 112, 550, 'JOSE DOS SANTOS-87654321937', '10:00', '12/12/2026 10:00', false, 55004, 5501, '12/12/2026'),
+    (552, 1, 550, 6, '12/02/2027', 5501, 1, 2, 2, 1, '87654321937', 20.00, 112, 550, 'JOSE DOS SANTOS-87654321937', '10:00', '12/12/2026 10:00', false, 55004, 5502, '12/12/2026');
+INSERT INTO corrente (record_id, empresa_id, historico_id, valor, data, status, complemento, caixa_id, auxiliar_conta, diversos_id, historico, hora,
+        nome_conta, lancamento, numero, tipo, pedido, contra, situacao, nrocomum, uso) VALUES
+    (550, 1, 1, 37.30, '12/12/2026 10:00', true, 'VENDA N°5501', 550, 111, 0, 'VENDA', '10:00', 'JOSE DOS SANTOS-87654321937', '12/12/2026 10:00', 55001, 1, 5501, true, true, 55001, 1),
+    (551, 1, 1, -37.30, '12/12/2026', true, 'VENDA N°5501', 550, 111, 0, 'VENDA', '10:00', 'RECEITA DE CONTRATOS', '12/12/2026 10:00', 55002, 0, 5501, false, true, 55001, 1),
+    (552, 1, 1, 40.00, '12/12/2026 10:00', true, 'VENDA N°5501', 550, 112, 550, 'VENDA', '10:00', 'JOSE DOS SANTOS-87654321937', '12/12/2026 10:00', 55004, 6, 5501, true, true, 55004, 1),
+    (553, 1, 1, -40.00, '12/12/2026', true, 'VENDA N°5501', 550, 112, 0, 'VENDA', '10:00', 'RECEITA DE CONTRATOS', '12/12/2026 10:00', 55005, 0, 5501, false, true, 55004, 1);
+INSERT INTO contrapartida (record_id, empresa_id, conta, contra, nrocomum) VALUES
+    (550, 1, 55001, 55002, 55001), (551, 1, 55002, 55001, 55001), (552, 1, 55001, 55002, 55001), (553, 1, 55002, 55001, 55001),
+    (554, 1, 55004, 55005, 55004), (555, 1, 55005, 55004, 55004), (556, 1, 55004, 55005, 55004), (557, 1, 55005, 55004, 55004);
+INSERT INTO titulos (record_id, empresa_id, origem, vencimento, saldo, comissao, valor, situacao, baixas, complemento, nrocomum, pedido, titulo, posicao, sispag, sequencia_duplicata, uso) VALUES
+    (550, 1, 55004, '12/01/2027', 20.00, 0, 20.00, true, 0, 'Venda - 5501 - Parc: 1/2', 55004, 5501, 5501, true, false, 0, 1),
+    (551, 1, 55004, '12/02/2027', 20.00, 0, 20.00, true, 0, 'Venda - 5501 - Parc: 2/2', 55004, 5501, 5502, true, false, 0, 1);
+INSERT INTO mensagens (record_id, empresa_id, tipo, numero, sequencia, descricao, modelo_nota) VALUES (550, 1, 7, 5501, 0, '|', 0);
+INSERT INTO pedido (record_id, empresa_id, uso, pedido, itens, cliente_id, vendedor, situacao, em_uso, status, caixa, atualizou_estoque,
+        emissao, entrega, lancamento, data_servidor, hora, nrocomum, total_pedido, nome_maquina_uso) VALUES
+    (560, 1, 1, 5502, 2, 550, 1, true, false, true, true, true, '12/12/2026 11:00', '12/12/2026 11:00', '12/12/2026 11:00', '12/12/2026 11:00', '11:00', 55010, 77.30, 'PDV01'),
+    (570, 1, 1, 5503, 1, 550, 1, true, false, true, true, true, '12/12/2026 12:00', '12/12/2026 12:00', '12/12/2026 12:00', '12/12/2026 12:00', '12:00', 55020, 25.90, 'PDV01');
+INSERT INTO pedido_item (record_id, item, empresa_id, uso, pedido, codigo, atualizou_estoque, unidade, produto, unidade_nro, estoque_id, produto_id,
+        quantidade, unitario, cfo, lotes) VALUES
+    (560, 1, 1, 1, 5502, '5501', true, 'UN', 'CAFE TORRADO 500G', 550, 550, 550, 2, 25.90, '5102', ''),
+    (561, 2, 1, 1, 5502, '5502', true, 'UN', 'ACUCAR CRISTAL 1KG', 550, 551, 551, 3, 8.50, '5102', 'L5501;3;2;5502;550'),
+    (570, 1, 1, 1, 5503, '5501', true, 'UN', 'CAFE TORRADO 500G', 550, 550, 550, 1, 25.90, '5102', '');
+INSERT INTO caixa_movimento (record_id, empresa_id, caixa_id, tipo, vencimento, pedido, uso, parcela, parcelas, historico, cnpj_cic, valor, auxiliar,
+        diversos_id, nome_conta, hora, data, status, nrocomum, titulo, datalimitedesconto, nota, cupom, modelo_nota) VALUES
+    (560, 1, 550, 1, '12/12/2026', 5502, 1, 1, 1, 1, '87654321937', 37.30, 111, 550, 'JOSE DOS SANTOS-87654321937', '11:00', '12/12/2026 11:00', false, 55011, 0, '12/12/2026', 0, 0, 0),
+    (561, 1, 550, 6, '12/01/2027', 5502, 1, 1, 2, 1, '87654321937', 20.00, 112, 550, 'JOSE DOS SANTOS-87654321937', '11:00', '12/12/2026 11:00', false, 55014, 5503, '12/12/2026', 0, 0, 0),
+    (562, 1, 550, 6, '12/02/2027', 5502, 1, 2, 2, 1, '87654321937', 20.00, 112, 550, 'JOSE DOS SANTOS-87654321937', '11:00', '12/12/2026 11:00', false, 55014, 5504, '12/12/2026', 0, 0, 0),
+    (570, 1, 550, 1, '12/12/2026', 5503, 1, 1, 1, 1, '87654321937', 25.90, 111, 550, 'JOSE DOS SANTOS-87654321937', '12:00', '12/12/2026 12:00', false, 55021, 0, '12/12/2026', 5503, 5503, 22);
+INSERT INTO corrente (record_id, empresa_id, historico_id, valor, data, status, complemento, caixa_id, auxiliar_conta, diversos_id, historico, hora,
+        nome_conta, lancamento, numero, tipo, pedido, contra, situacao, nrocomum, uso) VALUES
+    (560, 1, 1, 37.30, '12/12/2026 11:00', true, 'VENDA N°5502', 550, 111, 0, 'VENDA', '11:00', 'JOSE DOS SANTOS-87654321937', '12/12/2026 11:00', 55011, 1, 5502, true, true, 55011, 1),
+    (561, 1, 1, -37.30, '12/12/2026', true, 'VENDA N°5502', 550, 111, 0, 'VENDA', '11:00', 'RECEITA DE CONTRATOS', '12/12/2026 11:00', 55012, 0, 5502, false, true, 55011, 1),
+    (562, 1, 1, 40.00, '12/12/2026 11:00', true, 'VENDA N°5502', 550, 112, 550, 'VENDA', '11:00', 'JOSE DOS SANTOS-87654321937', '12/12/2026 11:00', 55014, 6, 5502, true, true, 55014, 1),
+    (563, 1, 1, -40.00, '12/12/2026', true, 'VENDA N°5502', 550, 112, 0, 'VENDA', '11:00', 'RECEITA DE CONTRATOS', '12/12/2026 11:00', 55015, 0, 5502, false, true, 55014, 1),
+    (570, 1, 1, 25.90, '12/12/2026 12:00', true, 'VENDA N°5503', 550, 111, 0, 'VENDA', '12:00', 'JOSE DOS SANTOS-87654321937', '12/12/2026 12:00', 55021, 1, 5503, true, true, 55021, 1),
+    (571, 1, 1, -25.90, '12/12/2026', true, 'VENDA N°5503', 550, 111, 0, 'VENDA', '12:00', 'RECEITA DE CONTRATOS', '12/12/2026 12:00', 55022, 0, 5503, false, true, 55021, 1);
+INSERT INTO contrapartida (record_id, empresa_id, conta, contra, nrocomum) VALUES
+    (560, 1, 55011, 55012, 55011), (561, 1, 55012, 55011, 55011), (562, 1, 55011, 55012, 55011), (563, 1, 55012, 55011, 55011),
+    (564, 1, 55014, 55015, 55014), (565, 1, 55015, 55014, 55014), (566, 1, 55014, 55015, 55014), (567, 1, 55015, 55014, 55014),
+    (570, 1, 55021, 55022, 55021), (571, 1, 55022, 55021, 55021), (572, 1, 55021, 55022, 55021), (573, 1, 55022, 55021, 55021);
+INSERT INTO titulos (record_id, empresa_id, origem, vencimento, saldo, comissao, valor, situacao, baixas, complemento, nrocomum, pedido, titulo, posicao, sispag, sequencia_duplicata, uso) VALUES
+    (560, 1, 55014, '12/01/2027', 20.00, 0, 20.00, true, 0, 'Venda - 5502 - Parc: 1/2', 55014, 5502, 5503, true, false, 0, 1),
+    (561, 1, 55014, '12/02/2027', 20.00, 0, 20.00, true, 0, 'Venda - 5502 - Parc: 2/2', 55014, 5502, 5504, true, false, 0, 1);
+INSERT INTO mensagens (record_id, empresa_id, tipo, numero, sequencia, descricao, modelo_nota) VALUES (560, 1, 7, 5502, 0, '|', 0), (570, 1, 7, 5503, 0, '|', 0);
+INSERT INTO nota (record_id, empresa_id, nota, uso, modelo_nota, pedido, cliente_id, data_emissao, status, serie_sat) VALUES
+    (570, 1, 5503, 22, 22, 5503, 550, '12/12/2026 12:00', true, '900001');
+
 -- Screens add their rows above this line.
 -- Serial columns continue after the ids given above.
 DO $$
