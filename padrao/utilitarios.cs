@@ -55,5 +55,38 @@ namespace padrao
         {
             return new string((texto ?? "").Where(c => char.IsLetterOrDigit(c) || c == ' ').ToArray());
         }
+
+        /// <summary>CPF with valid check digits (11 digits, not all equal).</summary>
+        public static bool ValidaCPF(string cpf)
+        {
+            string numeros = RetornaNumeros(cpf);
+            if (numeros.Length != 11 || numeros.Distinct().Count() == 1)
+                return false;
+            for (int digito = 9; digito < 11; digito++)
+            {
+                int soma = 0;
+                for (int i = 0; i < digito; i++)
+                    soma += (numeros[i] - '0') * (digito + 1 - i);
+                if ((soma * 10 % 11) % 10 != numeros[digito] - '0')
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>The image as PNG bytes (for image cells of grids).</summary>
+        public static byte[] imageToByteArrayPNG(System.Drawing.Image imagem)
+        {
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                imagem.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>Turns the grid's double buffering on or off (the property is protected).</summary>
+        public static void DoubleBufferedGrid(System.Windows.Forms.DataGridView grid, bool ativo)
+        {
+            typeof(System.Windows.Forms.DataGridView).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(grid, ativo, null);
+        }
     }
 }

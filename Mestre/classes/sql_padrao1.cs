@@ -108,5 +108,19 @@ namespace Mestre.classes
         {
             return Consulta.RetornaDataSet("SELECT to_regclass('logs') IS NOT NULL").Tables[0].Rows[0][0].Equals(true);
         }
+
+        /// <summary>Makes sure the company has the counters the sales screens number with (5 order, 19 nrocomum, 31 title).</summary>
+        public void VerificaParametros(int empresa)
+        {
+            foreach (int item in new[] { 5, 19, 31 })
+                VerificaParametro(item, empresa, false);
+        }
+
+        /// <summary>Adds parameter item of the company, with the given status, when it is missing.</summary>
+        public void VerificaParametro(int item, int empresa, bool status)
+        {
+            Consulta.RetornaUpdate("INSERT INTO empresa_parametro (empresa_id, item, status) SELECT @p0, @p1, @p2 " +
+                "WHERE NOT EXISTS (SELECT 1 FROM empresa_parametro WHERE empresa_id = @p0 AND item = @p1)", empresa, item, status);
+        }
     }
 }
