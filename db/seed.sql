@@ -3,7 +3,7 @@ SET datestyle TO 'ISO, DMY';
 
 INSERT INTO diversos (record_id, nome, cgc_cic) VALUES (1, 'EMPRESA DEMONSTRACAO LTDA', '11222333000181');
 
-INSERT INTO usuarios (empresa_id, login, tipo_usuario) VALUES (1, 'ADMIN', 2);
+INSERT INTO usuarios (empresa_id, login, tipo_usuario, vendedor, caixa_id, nome_caixa) VALUES (1, 'ADMIN', 2, 1, 200, 'CAIXA 01');
 
 INSERT INTO menus_itens (empresa_id, usuario, programa, descricao, tipo) VALUES
     (1, 'ADMIN', 'Fn_03_00', 'Boletos e remessas', 0),
@@ -192,6 +192,57 @@ INSERT INTO titulos (record_id, empresa_id, origem, vencimento, saldo, comissao,
 INSERT INTO mensagens (record_id, empresa_id, tipo, numero, sequencia, descricao, modelo_nota) VALUES (560, 1, 7, 5502, 0, '|', 0), (570, 1, 7, 5503, 0, '|', 0);
 INSERT INTO nota (record_id, empresa_id, nota, uso, modelo_nota, pedido, cliente_id, data_emissao, status, serie_sat) VALUES
     (570, 1, 5503, 22, 22, 5503, 550, '12/12/2026 12:00', true, '900001');
+
+-- Fn_19_00 (PDV), ids 500-549: customer 233 is the code's default CONSUMIDOR-99999; customers 501 (credit limit
+-- 1000,00) and 502; salespeople 511-513 (numbers 1-3 with commission %, 513 inactive); units 501-502; products 1001
+-- and 1002 by barcode (1002 by lots, L2020 expired), 2001 sold by scale label (2001000019953 = 19,95); price tables
+-- 1 and 2; manager GERENTE/1234; accounts 501-503; the PDV parameters (orders from 5001, titles from 5001,
+-- nrocomum from 50001; discount cap 5 %; parameter 78 = payment types|ask before delete|edit unit price|...; cash
+-- register CAIXA 01 of Fn_06's rows for ADMIN).
+INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
+    (233, 'CONSUMIDOR', '99999'),
+    (501, 'MARIA DA SILVA', '52998224725'),
+    (502, 'COMERCIAL ALFA LTDA', '11444777000161'),
+    (511, 'JOAO VENDEDOR', '11144477735'),
+    (512, 'ANA VENDEDORA', '12345678909'),
+    (513, 'PEDRO VENDEDOR', '98765432100');
+INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, comissao_vendedor, vendedor_ativo, limite_credito) VALUES
+    (500, 1, 233, 1, 0, 0, true, 0),
+    (501, 1, 501, 1, 0, 0, true, 1000),
+    (502, 1, 502, 1, 0, 0, true, 0),
+    (511, 1, 511, 4, 1, 5, true, 0),
+    (512, 1, 512, 4, 2, 3, true, 0),
+    (513, 1, 513, 4, 3, 2, false, 0);
+INSERT INTO unidade (record_id, abreviado) VALUES (501, 'UN'), (502, 'KG');
+INSERT INTO estoque (record_id, empresa_id, codigo, nome, codigo_barra, unidade, medida_saida, tipo, quantidade, controla_lote) VALUES
+    (501, 1, '1001', 'ARROZ TIPO 1 5KG', '7891000100103', 501, 501, 1, 200, false),
+    (502, 1, '1002', 'FEIJAO CARIOCA 1KG', '7891000100202', 501, 501, 1, 40, true),
+    (503, 1, '2001', 'QUEIJO MUSSARELA KG', '', 502, 502, 1, 20, false);
+INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor) VALUES
+    (501, 1, '1001', 1, 25.90), (502, 1, '1001', 2, 24.50), (503, 1, '1002', 1, 8.50),
+    (504, 1, '1002', 2, 7.90), (505, 1, '2001', 1, 39.90), (506, 1, '2001', 2, 37.90);
+INSERT INTO produtos_lote (record_id, empresa_id, codigo, lote, quantidade, validade) VALUES
+    (501, 1, '1002', 'L2020', 5, '01/01/2020'),
+    (502, 1, '1002', 'L2030', 10, '31/01/2030'),
+    (503, 1, '1002', 'L2031', 30, '30/06/2031');
+INSERT INTO empresa_senhas (record_id, empresa_id, usuario, senha, tipo_usuario) VALUES (501, 1, 'GERENTE', '1234', 2);
+INSERT INTO contas (record_id, empresa_id, auxiliar, descricao) VALUES
+    (501, 1, 2105, 'COMISSOES A PAGAR'), (502, 1, 3105, 'DESPESAS COM COMISSOES'), (503, 1, 1105, 'BANCO CONTA MOVIMENTO');
+INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status) VALUES
+    (501, 1, 5, 5000, '', false),
+    (502, 1, 9, 1, '2105|3105', false),
+    (503, 1, 19, 50000, '', false),
+    (504, 1, 29, 2, '', false),
+    (505, 1, 31, 5000, '', false),
+    (506, 1, 32, 0, '', false),
+    (507, 1, 37, 5, '', false),
+    (508, 1, 40, 1105, '', false),
+    (509, 1, 53, 3, '', false),
+    (510, 1, 68, 0, '', false),
+    (511, 1, 78, 0, '1,2,3,4,5,6,8,19,21,22,23,24,25,28,29,30|true|true|false|false|false|false|0|false|0|false', true),
+    (512, 1, 84, 3, '', false),
+    (513, 1, 93, -1, '', false),
+    (514, 1, 112, 0, '', true);
 
 -- Screens add their rows above this line.
 -- Serial columns continue after the ids given above.
