@@ -10,7 +10,6 @@ using Meus_Controles;
 using Mestre;
 using padrao;
 using financeiro;
-using Telas.Servico;
 
 namespace financeiro2
 {

@@ -469,12 +469,12 @@ namespace financeiro2
                                             dv_financeiro.ToTable().Rows[i]["conta"] = dv_financeiro.ToTable().Rows[i]["auxiliar"];
                                         }
 
-                                        string sql = "INSERT INTO caixa_movimento(caixa_id, tipo, vencimento, pedido, uso, banco, agencia, conta, cheque, parcela, parcelas, linha_digitavel, codigo_barra, juros_dia, nosso_numero, historico, convenio_id, cnpj_cic, valor, auxiliar, diversos_id, nome_conta, " +
+                                        string sql_insert = "INSERT INTO caixa_movimento(caixa_id, tipo, vencimento, pedido, uso, banco, agencia, conta, cheque, parcela, parcelas, linha_digitavel, codigo_barra, juros_dia, nosso_numero, historico, convenio_id, cnpj_cic, valor, auxiliar, diversos_id, nome_conta, " +
                                         " hora, nota, cupom, data, status, numero, nrocomum, empresa_id, titulo, nome_rede, nome_administradora, datalimitedesconto, percentual_titulo, " +
                                         " modelo_nota) " +
                                         "VALUES(" + idCaixa.ToString() + ", " + dv_financeiro.ToTable().Rows[i]["tipo"] + ", '" + dv_financeiro.ToTable().Rows[i]["vencimento"] + "', " + lanc_oficial.ToString() + ", 1, '" + dv_financeiro.ToTable().Rows[i]["banco"] + "', '" + dv_financeiro.ToTable().Rows[i]["agencia"] + "', '" + dv_financeiro.ToTable().Rows[i]["conta"] + "', '" + dv_financeiro.ToTable().Rows[i]["cheque"] + "', " + dv_financeiro.ToTable().Rows[i]["parcela"] + ", " +
                                         " " + dv_financeiro.ToTable().Rows.Count.ToString() + ", '', '', 0, '', 1, 0, '" + txt_CNPJ_cliente.Text.Replace("'", "''") + "', " + CorrigirValor(Convert.ToDouble(dv_financeiro.ToTable().Rows[i]["valor"])) + ", " + dv_financeiro.ToTable().Rows[i]["auxiliar"] + ", " + txt_CNPJ_cliente.Tag + ", '" + CB_nome_cliente.Text.Replace("'", "''") + "', '" + DateTime.Now.ToString("HH:mm") + "', " + cupom_fiscal + @" , " + cupom_fiscal + @" ,  Now(),  false,  0, " + nrocomum_caixa_movimento + @", " + Empresa.ToString() + ", " + i_oficial + @", '', '', Now(),  0, " + chave_nfce + " ) ";
-                                        lst_sql.Add(sql);
+                                        lst_sql.Add(sql_insert);
 
                                         int parcelas = 0;
 

@@ -9,9 +9,7 @@ using System.Data.SqlClient;
 using Mestre;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using compras.forms;
 using Mestre.vendas.fiscal;
-using CrystalDecisions.CrystalReports;
 
 namespace financeiro2
 {

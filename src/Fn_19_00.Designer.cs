@@ -549,7 +549,7 @@ namespace financeiro2
 			// 
 			// dtClientes
 			// 
-			dtClientes.Columns.AddRange(new DataColumn[] { dataColumn50 });
+			dtClientes.Columns.AddRange(new DataColumn[] { dataColumn50, new DataColumn("cgc_cic") });
 			dtClientes.TableName = "dtClientes";
 			// 
 			// dataColumn50
@@ -558,8 +558,6 @@ namespace financeiro2
 			// 
 			// bsItens
 			// 
-			bsItens.DataMember = "dtItens";
-			bsItens.DataSource = ds;
 			// 
 			// txt_qtd
 			// 
@@ -576,7 +574,7 @@ namespace financeiro2
 			txt_qtd.Text = "1,00";
 			txt_qtd.TextAlign = HorizontalAlignment.Right;
 			txt_qtd.KeyPress += new KeyPressEventHandler(txt_loc_pedido_KeyPress);
-			txt_qtd.PreviewKeyDown += new PreviewKeyDownEventHandler(txt_loc_pedido_KeyPress);
+			txt_qtd.PreviewKeyDown += new PreviewKeyDownEventHandler(txt_qtd_PreviewKeyDown);
 			// 
 			// lbl_codigo
 			// 
@@ -1558,8 +1556,8 @@ namespace financeiro2
 			CB_nome_cliente.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			CB_nome_cliente.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 			CB_nome_cliente.AutoCompleteSource = AutoCompleteSource.ListItems;
-			CB_nome_cliente.DataSource = ds;
-			CB_nome_cliente.DisplayMember = "dtClientes.nome";
+			CB_nome_cliente.DataSource = dtClientes;
+			CB_nome_cliente.DisplayMember = "nome";
 			CB_nome_cliente.FlatStyle = FlatStyle.Flat;
 			CB_nome_cliente.Font = new Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			CB_nome_cliente.ForeColor = Color.Firebrick;
@@ -1568,7 +1566,7 @@ namespace financeiro2
 			CB_nome_cliente.Name = "CB_nome_cliente";
 			CB_nome_cliente.Size = new System.Drawing.Size(591, 24);
 			CB_nome_cliente.TabIndex = 9;
-			CB_nome_cliente.ValueMember = "dtClientes.nome";
+			CB_nome_cliente.ValueMember = "nome";
 			CB_nome_cliente.SelectedIndexChanged += CB_nome_cliente_SelectedIndexChanged;
 			CB_nome_cliente.TextChanged += CB_nome_cliente_TextChanged;
 			// 
@@ -2111,8 +2109,8 @@ namespace financeiro2
 			// 
 			// comboUsuario
 			// 
-			comboUsuario.DataSource = ds;
-			comboUsuario.DisplayMember = "dtEmpresaSenhas.usuario";
+			comboUsuario.DataSource = dtEmpresaSenhas;
+			comboUsuario.DisplayMember = "usuario";
 			comboUsuario.DropDownStyle = ComboBoxStyle.DropDownList;
 			comboUsuario.FlatStyle = FlatStyle.Flat;
 			comboUsuario.ForeColor = Color.DodgerBlue;
@@ -2121,7 +2119,7 @@ namespace financeiro2
 			comboUsuario.Name = "comboUsuario";
 			comboUsuario.Size = new System.Drawing.Size(200, 21);
 			comboUsuario.TabIndex = 0;
-			comboUsuario.ValueMember = "dtEmpresaSenhas.senha";
+			comboUsuario.ValueMember = "senha";
 			// 
 			// label32
 			// 
@@ -2636,6 +2634,9 @@ namespace financeiro2
 			((System.ComponentModel.ISupportInitialize)(dtFinanceiro)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(dtEmpresaSenhas)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(dtClientes)).EndInit();
+			// Bound once ds has its tables (they are added at its EndInit).
+			bsItens.DataMember = "dtItens";
+			bsItens.DataSource = ds;
 			((System.ComponentModel.ISupportInitialize)(bsItens)).EndInit();
 			pnFundoFormasPagto.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(gridFormas)).EndInit();
