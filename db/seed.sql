@@ -47,9 +47,10 @@ INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, da
 
 -- Fn_06_00/Fn_06_30 (contracts and service contracts), ids 200-299: the company's trade data, phone and e-mail
 -- (contract header); clients 201 (company) and 202 (person) with address, phone and e-mail; salesperson 203
--- (number 203); unit 201; products 201-202; sales orders 199 (closed, of contract 199, concluded), 200 (of contract
--- 200, in progress), 201 and 202 (open, to base contracts on); template 'LOCACAO PADRAO'; accounts 111 cash, 112 clients, 113 card receivable, 311 contract
--- revenue; parameters 25 (credit 311), 26 (cash 111), 48 (contract text), 62 (last contract number 200); payment
+-- (number 203); unit 201; products 201-202; sales orders 200 (of contract 202, in progress), 201 and 202 (open, to
+-- base contracts on), 204 (closed, of contract 201, concluded); service contract 203 with its order 203 (uso 36) of
+-- two services; template 'LOCACAO PADRAO'; accounts 111 cash, 112 clients, 113 card receivable, 311 contract
+-- revenue; parameters 25 (credit 311), 26 (cash 111), 48 (contract text), 62 (last contract number 203); payment
 -- types (tabela 25) and those the company takes; cash register 'CAIXA 01' (password 1111), open.
 INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
     (201, 'CONSTRUTORA HORIZONTE LTDA', '12345678000195'),
@@ -73,22 +74,26 @@ INSERT INTO estoque (record_id, empresa_id, codigo, nome, unidade, medida_saida,
     (201, 1, 'LOC-001', 'BETONEIRA 400 LITROS', 201, 201, 10, 'MAQBRAS'),
     (202, 1, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 201, 201, 50, 'TUBOFORTE');
 INSERT INTO pedido (record_id, empresa_id, uso, pedido, itens, cliente_id, vendedor, situacao, pedido_original, emissao, hora) VALUES
-    (199, 1, 1, 199, 1, 201, 203, true, 'CT0199', '01/11/2026 09:00', '09:00'),
-    (200, 1, 1, 200, 1, 201, 203, false, 'CT0200', '01/12/2026 09:00', '09:00'),
+    (200, 1, 1, 200, 1, 201, 203, false, 'CT0202', '01/12/2026 09:00', '09:00'),
     (201, 1, 1, 201, 2, 201, 203, false, '', '10/12/2026 10:00', '10:00'),
-    (202, 1, 1, 202, 1, 202, 203, false, '', '11/12/2026 11:00', '11:00');
+    (202, 1, 1, 202, 1, 202, 203, false, '', '11/12/2026 11:00', '11:00'),
+    (203, 1, 1, 204, 1, 201, 203, true, 'CT0201', '01/11/2026 09:00', '09:00'),
+    (204, 1, 36, 203, 2, 202, 0, false, 'CT0203', '01/12/2026 00:00', '');
 INSERT INTO pedido_item (record_id, item, empresa_id, uso, pedido, codigo, produto, marca, unidade, unidade_nro, estoque_id, produto_id, cfo, quantidade, unitario) VALUES
-    (199, 1, 1, 1, 199, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 4, 25.5),
     (200, 1, 1, 1, 200, 'LOC-001', 'BETONEIRA 400 LITROS', 'MAQBRAS', 'UN', 201, 201, 201, '5949', 1, 350),
     (201, 1, 1, 1, 201, 'LOC-001', 'BETONEIRA 400 LITROS', 'MAQBRAS', 'UN', 201, 201, 201, '5949', 2, 350),
     (202, 2, 1, 1, 201, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 10, 25.5),
-    (203, 1, 1, 1, 202, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 4, 25.5);
+    (203, 1, 1, 1, 202, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 4, 25.5),
+    (204, 1, 1, 1, 204, 'LOC-002', 'ANDAIME TUBULAR 1,5M', 'TUBOFORTE', 'UN', 201, 202, 202, '5949', 4, 25.5),
+    (205, 1, 1, 36, 203, 'SRV-01', 'MANUTENCAO MENSAL', '', '', 0, 0, 0, '', 1, 300),
+    (206, 2, 1, 36, 203, 'SRV-02', 'VISITA TECNICA', '', '', 0, 0, 0, '', 1, 150.5);
 INSERT INTO caixa_movimento (record_id, empresa_id, pedido, uso, tipo, parcela, parcelas, valor, vencimento, data, diversos_id, historico) VALUES
-    (199, 1, 199, 1, 8, 1, 1, 102, '01/11/2026', '01/11/2026 09:00', 201, 1),
-    (200, 1, 200, 1, 8, 1, 1, 350, '01/12/2026', '01/12/2026 09:00', 201, 1);
+    (200, 1, 200, 1, 8, 1, 1, 350, '01/12/2026', '01/12/2026 09:00', 201, 1),
+    (201, 1, 204, 1, 8, 1, 1, 102, '01/11/2026', '01/11/2026 09:00', 201, 1);
 INSERT INTO empresa_contratos (record_id, empresa_id, cliente_id, numero, clausula_id, implantacao, observacao, responsavel) VALUES
-    (199, 1, 199, 199, 0, '01/11/2026', 'Contrato de Locação Pedido Nº 199', 'LOCACAO PADRAO|30/11/2026|1|201'),
-    (200, 1, 200, 200, 0, '01/12/2026', 'Contrato de Locação Pedido Nº 200', 'LOCACAO PADRAO|31/12/2026|0|201');
+    (200, 1, 202, 200, 0, '01/12/2026', 'Contrato de Locação Pedido Nº 200', 'LOCACAO PADRAO|31/12/2026|0|201'),
+    (201, 1, 201, 204, 0, '01/11/2026', 'Contrato de Locação Pedido Nº 204', 'LOCACAO PADRAO|30/11/2026|1|201'),
+    (202, 1, 203, 203, 3, '01/12/2026', 'Contrato de Serviço Nº 203', '|30/11/2027|0|202');
 INSERT INTO clausuras_contratuais (record_id, empresa_id, tipo_documento, nome_documento, logotipo, descricao) VALUES
     (200, 1, 'CONTRATO', 'LOCACAO PADRAO', true,
 'CONTRATO DE LOCAÇÃO Nº #numero_contrato
@@ -103,7 +108,7 @@ VALOR: R$ #valor_contrato (#valor_extenso).
 INSERT INTO contas (record_id, empresa_id, auxiliar, descricao) VALUES
     (200, 1, 111, 'CAIXA GERAL'), (201, 1, 112, 'CLIENTES A RECEBER'), (202, 1, 113, 'CIELO - CARTOES A RECEBER'), (203, 1, 311, 'RECEITA DE CONTRATOS');
 INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string) VALUES
-    (200, 1, 25, 311, ''), (201, 1, 26, 111, ''), (202, 1, 48, 0, ''), (203, 1, 62, 200, '');
+    (200, 1, 25, 311, ''), (201, 1, 26, 111, ''), (202, 1, 48, 0, ''), (203, 1, 62, 203, '');
 INSERT INTO tabelasitens (record_id, tabela_id, item, descricao) VALUES
     (201, 25, 1, 'DINHEIRO'), (202, 25, 2, 'CARTÃO DÉBITO'), (203, 25, 3, 'CARTÃO CRÉDITO'), (204, 25, 4, 'CHEQUE'),
     (205, 25, 5, 'CREDIÁRIO'), (206, 25, 6, 'BOLETO'), (208, 25, 8, 'DUPLICATA'), (219, 25, 19, 'TRANSFERÊNCIA BANCÁRIA'),

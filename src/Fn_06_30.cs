@@ -339,11 +339,11 @@ namespace financeiro2
                 #region[Obtem o saldo para lançar]
                 // lblTotalServicos is parsed with the current culture, so a label the culture
                 // cannot read throws an error here and the catch shows that message. dtFinanceiro
-                // is rebuilt from Fn_06_00's table on every click, so edits made here last only
-                // until the next click.
+                // takes Fn_06_00's table on the first click and keeps the instalments entered
+                // here on the next ones.
                 ValorTotal = Convert.ToDouble(Fn_06_00.fn_06_00.lblTotalServicos.Text);
-                dtFinanceiro.Rows.Clear();
-                dtFinanceiro.Merge(Fn_06_00.fn_06_00.dtFinanceiroServico, true, MissingSchemaAction.Add);
+                if (dtFinanceiro.Columns.Count == 0)
+                    dtFinanceiro.Merge(Fn_06_00.fn_06_00.dtFinanceiroServico, true, MissingSchemaAction.Add);
 
                 for (int i = 0; i < dtFinanceiro.Rows.Count; i++)
                 {
@@ -465,11 +465,10 @@ namespace financeiro2
 
         private void btnLimparFormas_Click(object sender, EventArgs e)
         {
-            // The clear button empties dts1.caixa_movimento and resets the grid cells.
-            // dtFinanceiro and the labels are left unchanged until the next grid click rebuilds
-            // them.
-            dts1.caixa_movimento.Rows.Clear();
-            dts1.caixa_movimento.AcceptChanges();
+            // The clear button empties the instalments entered, resets the grid cells and the
+            // totals.
+            dtFinanceiro.Rows.Clear();
+            dtFinanceiro.AcceptChanges();
 
             for (int i = 0; i < grid34.Rows.Count; i++)
             {
@@ -478,6 +477,7 @@ namespace financeiro2
                 grid34.Rows[i].Cells[4].Value = false;
                 grid34.Rows[i].Cells[5].Value = "";
             }
+            Soma();
         }
     }
 }

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace tests
 {
-    /// <summary>Contracts (Fn_06_00) and service contracts with their financial posting (Fn_06_30), over the seed's ids 199-299.</summary>
+    /// <summary>Contracts (Fn_06_00) and service contracts with their financial posting (Fn_06_30), over the seed's ids 200-299.</summary>
     public class Fn_06Tests : Base
     {
         static readonly comandos_sql Consulta = new comandos_sql();
@@ -47,7 +47,8 @@ namespace tests
         {
             DataGridView grid = dialogo.Controls.OfType<DataGridView>().First();
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[coluna].Value.ToString() == valor.ToString()).Cells[0];
-            Chama(dialogo, "Escolher");
+            MethodInfo escolher = dialogo.GetType().GetMethod("Escolher", BindingFlags.NonPublic | BindingFlags.Instance);
+            escolher.Invoke(dialogo, escolher.GetParameters().Length == 0 ? null : new object[] { dialogo, EventArgs.Empty });
         }
 
         static void Sim(Form dialogo)
@@ -59,12 +60,12 @@ namespace tests
         public void ContratoLocalizadoNavegadoEAbertoPorNumero()
         {
             Fn_06_00 frm = (Fn_06_00)Abrir("Fn_06_00");
-            FechandoDialogos(() => Tecla(frm, Keys.Control | Keys.F), d => Escolhe(d, "contrato", 200));
-            Assert.Equal("200", frm.txtNumero.Text);
+            FechandoDialogos(() => Tecla(frm, Keys.Control | Keys.F), d => Escolhe(d, "contrato", 202));
+            Assert.Equal("202", frm.txtNumero.Text);
             Assert.Equal("CONSTRUTORA HORIZONTE LTDA", frm.lblCliente.Text);
 
             Tecla(frm, Keys.Alt | Keys.Left);
-            Assert.Equal("199", frm.txtNumero.Text);
+            Assert.Equal("201", frm.txtNumero.Text);
             Assert.Equal("Concluído", Campo<Label>(frm, "lblSituacao").Text);
 
             Assert.Equal(new[] { "Nº de contrato não localizado!" }, FechandoDialogos(() => AbreContrato(frm, 9999)));
@@ -75,7 +76,7 @@ namespace tests
         public void ContratoNovoSalvoReabertoFinalizadoEDevolvido()
         {
             Fn_06_00 frm = (Fn_06_00)Abrir("Fn_06_00");
-            AbreContrato(frm, 200);
+            AbreContrato(frm, 202);
             Tecla(frm, Keys.F1);
             Assert.Equal("", frm.txtNumero.Text);
             int numero = Convert.ToInt32(Sql("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = 1 AND item = 62").Rows[0][0]) + 1;
@@ -110,15 +111,15 @@ namespace tests
         public void ContratoImpressoComModeloPreenchido()
         {
             Fn_06_00 frm = (Fn_06_00)Abrir("Fn_06_00");
-            AbreContrato(frm, 199);
+            AbreContrato(frm, 201);
             padrao.Pa_16_00 impressao = null;
             FechandoDialogos(() => Tecla(frm, Keys.F5), d => impressao = (padrao.Pa_16_00)d);
 
-            Assert.Equal("Contrato 199", impressao.txtAssunto.Text);
+            Assert.Equal("Contrato 201", impressao.txtAssunto.Text);
             Assert.Equal("compras@horizonte.com.br", impressao.txtEmail.Text);
             ReportDocument relatorio = (ReportDocument)impressao.crystalReportViewer1.ReportSource;
             string texto = relatorio.Database.Tables["empresa_parametro"].Dados.Rows[0]["campo_string"].ToString();
-            Assert.StartsWith("CONTRATO DE LOCAÇÃO Nº 0199", texto);
+            Assert.StartsWith("CONTRATO DE LOCAÇÃO Nº 0201", texto);
             Assert.Contains("LOCATÁRIO: CONSTRUTORA HORIZONTE LTDA, CPF/CNPJ 12.345.678/0001-95, AVENIDA DAS OBRAS, 1500, JARDIM AMERICA, SAO PAULO/SP, CEP 01430-000", texto);
             Assert.Contains("de 01/11/2026 a 30/11/2026, 29 (Vinte e Nove) dias", texto);
             Assert.Contains("VALOR: R$ 102,00 (Cento e Dois Reais)", texto);
@@ -130,7 +131,7 @@ namespace tests
         public void PedidosVinculadosComItensEParcelas()
         {
             Fn_06_00 frm = (Fn_06_00)Abrir("Fn_06_00");
-            AbreContrato(frm, 200);
+            AbreContrato(frm, 202);
             TabControl abas = Campo<TabControl>(frm, "tabPedido");
             abas.SelectedTab = Campo<TabPage>(frm, "tabPedidos");
             DataGridView pedidos = Campo<DataGridView>(frm, "gridPedidos");
@@ -140,6 +141,94 @@ namespace tests
             Chama(frm, "gridPedidos_CellClick", pedidos, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("LOC-001", Campo<DataGridView>(frm, "gridPI").Rows[0].Cells[1].Value);
             Assert.Equal(350.0, Campo<DataGridView>(frm, "gridFaturamento").Rows.Cast<DataGridViewRow>().Single().Cells[3].Value);
+        }
+
+        [Fact]
+        public void ContratoDeServicoComDoisItensSalvoEReaberto()
+        {
+            Fn_06_00 frm = (Fn_06_00)Abrir("Fn_06_00");
+            Chama(frm, "btnNovoContratoServico_Click", frm, EventArgs.Empty);
+            FechandoDialogos(() => Chama(frm, "btnClienteServico_Click", frm, EventArgs.Empty), d => Escolhe(d, "record_id", 201));
+            DataTable itens = Campo<DataTable>(frm, "dtItensServico");
+            string[] servicos = { "LOCACAO DE EQUIPAMENTO", "MONTAGEM", "FRETE" };
+            foreach (string servico in servicos)
+            {
+                Chama(frm, "btnNovoServico_Click", frm, EventArgs.Empty);
+                itens.Rows[itens.Rows.Count - 1]["descricao"] = servico;
+                itens.Rows[itens.Rows.Count - 1]["valor"] = servico.Length * 10.5;
+            }
+            DataGridView grid = Campo<DataGridView>(frm, "gridItensServico");
+            Chama(frm, "gridItensServico_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["colRemItemServ"].Index, 2));
+            Assert.Equal("315,00", frm.lblTotalServicos.Text);
+
+            Assert.Contains("Dados atualizados com sucesso!", FechandoDialogos(() => Chama(frm, "btnSalvarContratoServico_Click", frm, EventArgs.Empty)));
+            string numero = frm.txtNumeroContratoServico.Text;
+            Chama(frm, "btnNovoContratoServico_Click", frm, EventArgs.Empty);
+            frm.txtNumeroContratoServico.Text = numero;
+            frm.txtNumeroContratoServico_PreviewKeyDown(frm, new PreviewKeyDownEventArgs(Keys.Return));
+            Assert.Equal("CONSTRUTORA HORIZONTE LTDA", frm.txtClienteServico.Text);
+            Assert.Equal(new[] { "LOCACAO DE EQUIPAMENTO", "MONTAGEM" }, itens.AsEnumerable().Select(r => r["descricao"].ToString()));
+            Assert.Equal("315,00", frm.lblTotalServicos.Text);
+            Assert.Equal(numero, frm.dtContratosServicos.Rows[0]["pedido"].ToString());
+            Assert.True(frm.btnFinanceiroServico.Enabled);
+        }
+
+        [Fact]
+        public void NovoFinanceiroLancaParcelasPorFormaELimpa()
+        {
+            Fn_06_00 contratos = (Fn_06_00)Abrir("Fn_06_00");
+            contratos.txtNumeroContratoServico.Text = "203";
+            contratos.txtNumeroContratoServico_PreviewKeyDown(contratos, new PreviewKeyDownEventArgs(Keys.Return));
+            Fn_06_30 financeiro = null;
+            FechandoDialogos(() => Chama(contratos, "btnFinanceiroServico_Click", contratos, EventArgs.Empty), d => financeiro = (Fn_06_30)d);
+            Assert.Equal(new object[] { 311, "RECEITA DE CONTRATOS", 111, "CAIXA GERAL" },
+                new object[] { financeiro.aux_conta_contrato, financeiro.desc_conta_contrato, financeiro.aux_conta_dinheiro, financeiro.desc_conta_dinheiro });
+
+            financeiro = new Fn_06_30 { aux_conta_contrato = 311, desc_conta_contrato = "RECEITA DE CONTRATOS", aux_conta_dinheiro = 111, desc_conta_dinheiro = "CAIXA GERAL" };
+            financeiro.Show();
+            financeiro.txtContabil.Text = "112";
+            Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "";
+            Action<int, string, string> lanca = (tipo, valor, parcelas) => FechandoDialogos(() =>
+            {
+                DataGridViewRow linha = financeiro.grid34.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["tipo"].Value) == tipo);
+                financeiro.grid34.CurrentCell = linha.Cells[1];
+                Chama(financeiro, "grid34_CellContentClick", financeiro.grid34, new DataGridViewCellEventArgs(1, linha.Index));
+            }, d =>
+            {
+                if (d is padrao.Pa_08_00 caixa)
+                {
+                    caixa.comboCaixa.Text = "CAIXA 01";
+                    caixa.txtSenha.Text = "1111";
+                    caixa.btnConfirmaCaixa_Click(caixa, EventArgs.Empty);
+                    return;
+                }
+                if (d is financeiro.Fa_10_11 cartao)
+                    cartao.cbOperadora.SelectedValue = 113;
+                ((TextBox)d.GetType().GetField("txtValor").GetValue(d)).Text = valor;
+                ((TextBox)d.GetType().GetField("txtParcelas").GetValue(d)).Text = parcelas;
+                Chama(d, "btnConfirmar_Click", d, EventArgs.Empty);
+            });
+
+            lanca(1, "100,00", "1");
+            Assert.Equal("100,00", financeiro.Controls.Find("lblValorLancado", true)[0].Text);
+            financeiro.btnLimparFormas.PerformClick();
+            Assert.Empty(financeiro.dtFinanceiro.Rows);
+            Assert.Equal(new[] { "Lance ao menos uma forma de pagamento!" }, FechandoDialogos(() => financeiro.btnGerarFinanceiro.PerformClick()));
+
+            lanca(1, "100,00", "1");
+            lanca(3, "200,00", "1");
+            lanca(6, "150,50", "2");
+            Assert.Equal("0,00", financeiro.Controls.Find("lblValorDiferenca", true)[0].Text);
+            Assert.Equal(new[] { "Financeiro lançado com sucesso!" }, FechandoDialogos(() => financeiro.btnGerarFinanceiro.PerformClick()));
+
+            Assert.Equal("1:100:112:200 3:200:113:200 6:75,25:112:200 6:75,25:112:200", string.Join(" ", Sql("SELECT tipo, valor, auxiliar, caixa_id FROM caixa_movimento WHERE empresa_id = 1 AND uso = 36 AND pedido = 203 ORDER BY tipo, parcela")
+                .AsEnumerable().Select(r => r["tipo"] + ":" + r["valor"] + ":" + r["auxiliar"] + ":" + r["caixa_id"])));
+            Assert.Equal(new[] { "CONTRATO N°: 203 Parc: 1/1", "CONTRATO N°: 203 Parc: 1/2", "CONTRATO N°: 203 Parc: 2/2" },
+                Sql("SELECT complemento FROM titulos WHERE empresa_id = 1 AND uso = 36 AND pedido = 203 ORDER BY titulo").AsEnumerable().Select(r => r[0].ToString()));
+            DataTable corrente = Sql("SELECT auxiliar_conta, valor FROM corrente WHERE empresa_id = 1 AND uso = 36 AND pedido = 203 ORDER BY numero");
+            Assert.Equal("111:100,00 311:-100,00 113:200,00 311:-200,00 112:150,50 311:-150,50", string.Join(" ", corrente.AsEnumerable().Select(r => r[0] + ":" + r[1])));
+            Assert.Equal(6, Sql("SELECT c.* FROM contrapartida c JOIN corrente r ON r.empresa_id = c.empresa_id AND r.numero = c.conta AND r.nrocomum = c.nrocomum WHERE r.uso = 36 AND r.pedido = 203").Rows.Count);
+            Assert.True(financeiro.IsDisposed || !financeiro.Visible);
         }
 
         [Fact]
