@@ -56,6 +56,13 @@ namespace padrao
             return new string((texto ?? "").Where(c => char.IsLetterOrDigit(c) || c == ' ').ToArray());
         }
 
+        /// <summary>The text without accents ("São João" → "Sao Joao").</summary>
+        public static string RemoverAcentos(string texto)
+        {
+            return new string((texto ?? "").Normalize(System.Text.NormalizationForm.FormD)
+                .Where(c => System.Globalization.CharUnicodeInfo.GetUnicodeCategory(c) != System.Globalization.UnicodeCategory.NonSpacingMark).ToArray());
+        }
+
         /// <summary>CPF with valid check digits (11 digits, not all equal).</summary>
         public static bool ValidaCPF(string cpf)
         {

@@ -60,7 +60,7 @@ namespace financeiro2
                         // The CASE has no ELSE, so for a client whose banco_padrao is 0 the
                         // condition is NULL and that client's titles are left out when the bank
                         // filter is on.
-                        where_conta_bancaria = "AND CASE WHEN ec.banco_padrao <> 0  THEN ec.banco_padrao = " + dr[0]["id_banco"].ToString() + " end";
+                        where_conta_bancaria = " AND CASE WHEN ec.banco_padrao <> 0  THEN ec.banco_padrao = " + dr[0]["id_banco"].ToString() + " end";
                     }
             }
 

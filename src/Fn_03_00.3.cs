@@ -8,8 +8,6 @@ using System.IO.Compression;
 using System.Linq;
 using Mestre;
 using Mestre.classes;
-using Mestre.Ge_00_00;
-using Mestre.Control;
 using System.Text;
 using System.Windows.Forms;
 using System.Threading.Tasks;
@@ -357,9 +355,9 @@ namespace financeiro2
                             // Verificar_PDF reads PDFs under the PDF folder; if the two paths
                             // differ, the PDF subfolders are not created here. A failure here is
                             // only shown and loading goes on.
-                            CaminhoExiste(txt_diretorio_arquivos.Text + @"\" + "SISCOB" + @"\" + "REMESSAS"); // diretorio destino do arquivo
-                            CaminhoExiste(txt_diretorio_arquivos.Text + @"\" + "SISCOB" + @"\" + "PDF" + @"\" + "enviar");
-                            CaminhoExiste(txt_diretorio_arquivos.Text + @"\" + "SISCOB" + @"\" + "PDF" + @"\" + "enviados");
+                            CaminhoExiste(Path.Combine(txt_diretorio_arquivos.Text, "SISCOB", "REMESSAS")); // diretorio destino do arquivo
+                            CaminhoExiste(Path.Combine(txt_diretorio_arquivos.Text, "SISCOB", "PDF", "enviar"));
+                            CaminhoExiste(Path.Combine(txt_diretorio_arquivos.Text, "SISCOB", "PDF", "enviados"));
                         }
                         catch (System.UnauthorizedAccessException ex)
                         {
@@ -551,7 +549,7 @@ namespace financeiro2
             int quantidade = 0;
 
 
-            string pasta = txt_diretorio_pdf.Text + @"\" + "SISCOB" + @"\" + "PDF" + @"\" + subdiretorio;
+            string pasta = Path.Combine(txt_diretorio_pdf.Text, "SISCOB", "PDF", subdiretorio);
 
             if (Directory.Exists(pasta))
             {

@@ -38,7 +38,7 @@ namespace financeiro2
             gridRemessa.EndEdit();
             bsSispag.EndEdit();
 
-            string caminho_arquivo = (txt_diretorio_arquivos.Text + "\\SISCOB\\REMESSAS\\" + this.comboBancos.Text + "\\" + this.comboAgencias.Text + "-" + this.comboContas.Text + "\\" + this.comboCarteira.Text);
+            string caminho_arquivo = Path.Combine(txt_diretorio_arquivos.Text, "SISCOB", "REMESSAS", this.comboBancos.Text, this.comboAgencias.Text + "-" + this.comboContas.Text, this.comboCarteira.Text);
 
             CaminhoExiste(caminho_arquivo);
 
@@ -173,7 +173,7 @@ namespace financeiro2
             // on the same day for Sicredi, the new lines are added after its contents. ASCII
             // encoding turns any non-ASCII character into '?', which is why names and addresses
             // pass through RemoverAcentos.
-            tw = new StreamWriter(caminho_arquivo + "\\" + this.nome_arquivo, true, System.Text.Encoding.ASCII);
+            tw = new StreamWriter(Path.Combine(caminho_arquivo, this.nome_arquivo), true, System.Text.Encoding.ASCII);
             // write a line of text to the file
 
             switch (configuracoes_banco.Banco_selecionado)
@@ -769,7 +769,7 @@ namespace financeiro2
             {
                 MessageBox.Show("Erros ao montar o arquivo de remessa:\n" + montar_arquivo.erros_remessa.ToString());
                 tw.Close();
-                File.Delete(caminho_arquivo + "\\" + this.nome_arquivo);
+                File.Delete(Path.Combine(caminho_arquivo, this.nome_arquivo));
             }
             else
             {

@@ -106,9 +106,9 @@ namespace financeiro2
         public void CarregarArquivosRemessas()
         {
             tvBancos.Nodes.Clear();
-            if (System.IO.Directory.Exists(txt_diretorio_arquivos.Text + "\\SISCOB\\REMESSAS"))
+            if (System.IO.Directory.Exists(System.IO.Path.Combine(txt_diretorio_arquivos.Text, "SISCOB", "REMESSAS")))
             {
-                foreach (string d1 in System.IO.Directory.GetDirectories(txt_diretorio_arquivos.Text + "\\SISCOB\\REMESSAS"))
+                foreach (string d1 in System.IO.Directory.GetDirectories(System.IO.Path.Combine(txt_diretorio_arquivos.Text, "SISCOB", "REMESSAS")))
                 {
                     string d1_nome = System.IO.Path.GetFileName(d1);
                     //apenas diretórios com nome de banco

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using Meus_Controles;
 using Mestre;
-using Mestre.dataset;
 using Mestre.classes;
 using Newtonsoft.Json;
 

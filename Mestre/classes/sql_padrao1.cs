@@ -55,6 +55,11 @@ namespace Mestre.classes
             return UpdateTabela(tabela, "caixa_movimento");
         }
 
+        public List<string> UpdateSispag(dataset.dts4.sispagDataTable tabela)
+        {
+            return UpdateTabela(tabela, "sispag");
+        }
+
         /// <summary>
         /// One statement per changed row of a typed table, by its RowState: Added → INSERT (record_id left to the
         /// database, null cells left to their defaults), Modified → UPDATE by record_id, Deleted → DELETE by record_id.

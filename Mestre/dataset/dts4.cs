@@ -89,6 +89,10 @@ namespace dataset
                 Colunas<bool>("baixado", "pendente", "retorno_erro", "imprimir", "selecionado");
                 Colunas<string>("nome", "banco", "agencia", "conta", "carteira", "tipo", "modelo", "tipo_registro", "nosso_numero",
                     "codigo_barra_num", "instrucao1", "instrucao2", "instrucao_cancelada", "erros_sispag", "ocorrencia");
+                // Shown by Fn_03_00's remittance grid, which binds them before its query brings them.
+                Colunas<int>("numero_nota", "nro_dias_protesto");
+                Colunas<decimal>("txa_mensal_juro", "txa_mensal_desconto", "iss");
+                Colunas<string>("observacao2");
             }
         }
 
@@ -114,6 +118,11 @@ namespace dataset
                 Colunas<decimal>("valor", "saldo", "comissao");
                 Colunas<bool>("situacao", "posicao", "sispag");
                 Colunas<string>("complemento", "numero_duplicata", "observacao", "instrucoes1");
+                // Shown by Fn_03_00's titles grid, which binds them before its query brings them.
+                Colunas<int>("pedido_pb", "nro_dias_protesto");
+                Colunas<DateTime>("emissao");
+                Colunas<decimal>("txa_mensal_juro", "txa_mensal_desconto", "iss");
+                Colunas<string>("nome");
             }
         }
 
