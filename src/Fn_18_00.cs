@@ -59,8 +59,10 @@ namespace financeiro2
                 MessageBox.Show("Nenhum título selecionado!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            DataTable dtCarne = selecionados.CopyToDataTable();
+            dtCarne.Columns.Remove("selecionado");
             Fn_18_01 carne = new Fn_18_01();
-            carne.Database.Tables["carne"].SetDataSource(selecionados.CopyToDataTable());
+            carne.Database.Tables["carne"].SetDataSource(dtCarne);
             carne.DataDefinition.ParameterFields["nome_empresa"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(Ge_00_00.mestre.nome_empresa));
             carne.DataDefinition.ParameterFields["cnpj_empresa"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(Mestre.Properties.Settings.Default.SettingCnpj));
             relatorios_crystal.AbreTela(carne, true, true);

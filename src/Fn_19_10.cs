@@ -15,10 +15,10 @@ namespace financeiro2
         public Fn_19_10()
         {
             InitializeComponent();
-            // The orders the PDV can load: those with their first payment line in caixa_movimento.
-            gridPedidos.DataSource = Consulta.RetornaDataSet("SELECT p.pedido, cx.cupom, p.emissao, d.nome AS cliente, p.total_pedido AS total, p.situacao AS fechado " +
+            // The orders the PDV can load: those with a first instalment in caixa_movimento (one per payment type).
+            gridPedidos.DataSource = Consulta.RetornaDataSet("SELECT DISTINCT ON (p.pedido) p.pedido, cx.cupom, p.emissao, d.nome AS cliente, p.total_pedido AS total, p.situacao AS fechado " +
                 " FROM pedido p, caixa_movimento cx, diversos d WHERE p.empresa_id = @p0 AND p.uso = 1 AND cx.empresa_id = p.empresa_id AND cx.uso = p.uso " +
-                " AND cx.pedido = p.pedido AND cx.parcela = 1 AND d.record_id = cx.diversos_id ORDER BY p.pedido DESC", Empresa).Tables[0];
+                " AND cx.pedido = p.pedido AND cx.parcela = 1 AND d.record_id = cx.diversos_id ORDER BY p.pedido DESC, cx.tipo", Empresa).Tables[0];
         }
 
         private void SelecionaPedido()
