@@ -580,7 +580,8 @@ namespace financeiro2
                                 " VALUES(" + Empresa.ToString() + ", 7, " + lanc_oficial.ToString() + ", 0, '|', 0)");
                             }
 
-                            lst_sql.Add("UPDATE empresa_parametro SET campo_valor  = " + lanc_oficial.ToString() + " WHERE item = 5 AND empresa_id = " + Empresa.ToString());
+                            if (dtPedido.Rows.Count == 0)
+                                lst_sql.Add("UPDATE empresa_parametro SET campo_valor  = " + lanc_oficial.ToString() + " WHERE item = 5 AND empresa_id = " + Empresa.ToString());
 
                             if (validar_forma)
                             {

@@ -346,7 +346,7 @@ namespace tests
 
             Assert.Empty(FecharVenda());
             Assert.Empty(pdv.dtItens.Rows);
-            int pedido = Convert.ToInt32(Valor("SELECT max(pedido) FROM pedido WHERE empresa_id = 1 AND pedido < 5500"));
+            int pedido = Convert.ToInt32(Valor("SELECT max(pedido) FROM pedido WHERE empresa_id = 1 AND uso = 1 AND cliente_id = 501"));
             Assert.Equal("true 3 501 1 133.06", Valor("SELECT situacao || ' ' || itens || ' ' || cliente_id || ' ' || vendedor || ' ' || total_pedido FROM pedido WHERE pedido = @p0", pedido));
             Assert.Equal("1001:1:2.66 1002:12:10.21 2001:0.5:1.92", Valor("SELECT string_agg(codigo || ':' || quantidade || ':' || desconto, ' ' ORDER BY item) FROM pedido_item WHERE pedido = @p0", pedido));
             Assert.Equal(estoque - 13.5m, Convert.ToDecimal(Valor("SELECT sum(quantidade) FROM estoque WHERE codigo IN ('1001', '1002', '2001')")));
