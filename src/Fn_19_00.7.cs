@@ -420,10 +420,10 @@ namespace financeiro2
                 frm1.Show();
                 frm1.rbBolPedido.Checked = true;
                 frm1.txtPesqPedido.Text = txt_loc_pedido.Text.Trim();
-                // Title selection is toggled before the search, so the located titles of the order
-                // come up already selected.
-                frm1.ckSelTitulos_Click(new object(), new EventArgs());
                 frm1.btnLocalizar_Click(new object(), new EventArgs());
+                // Title selection is toggled after the search, which clears it, so the located
+                // titles of the order come up selected.
+                frm1.ckSelTitulos_Click(new object(), new EventArgs());
             }
             else
             {

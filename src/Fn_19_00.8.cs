@@ -33,7 +33,6 @@ namespace financeiro2
                 }
                 else if (WindowState == FormWindowState.Normal)
                 {
-                    MdiParent = null;
                     WindowState = FormWindowState.Maximized;
                     pnPedido.Visible = true;
                     btnMinimizar.Text = "_";

@@ -71,9 +71,6 @@ namespace tests
             Assert.Equal("0,00", cfe.txtDesconto.Text);
             Assert.False(cfe.txtTotalNota.Enabled);
             Assert.Contains("Pagamento:BOLETO-Parc:2-Venc:12/02/2027-Valor:20,00", cfe.txtDadosAdicionais.Text);
-            // Under Mono without Application.Run, the PDV leaving the main window when it comes back from
-            // minimized (btnMinimizar_Click) disposes every window of the test run: kept minimized here.
-            pdv.WindowState = FormWindowState.Minimized;
             cfe.Close();
             Assert.Equal(0, pdv.dtItens.Rows.Count);
             Assert.False(Convert.ToBoolean(Valor("SELECT em_uso FROM pedido WHERE empresa_id = 1 AND uso = 1 AND pedido = 5501")));
@@ -181,8 +178,8 @@ namespace tests
             Chama(pdv, "btn_emitir_boleto_Click", pdv, EventArgs.Empty);
             Fn_03_00 boletos = Aberta<Fn_03_00>();
             DataTable titulos = ((DataSet)typeof(Fn_03_00).GetField("dts4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(boletos)).Tables["titulos"];
-            // The PDV ticks "select all" before the search, which starts by clearing it: the titles come unselected.
             Assert.Equal(new[] { 5501, 5502 }, titulos.AsEnumerable().Select(r => Convert.ToInt32(r["titulo"])).OrderBy(t => t));
+            Assert.All(titulos.AsEnumerable(), r => Assert.True(Convert.ToBoolean(r["selecionado"])));
         }
 
         [Fact]
