@@ -102,7 +102,7 @@ namespace tests
 
             string mensagem = FechandoDialogos(() => frm.btnPedidoDevolucao.PerformClick(), Sim).Last();
             int devolucao = Convert.ToInt32(mensagem.Substring(mensagem.LastIndexOf(' ')));
-            DataRow item = Sql("SELECT p.pedido_original, i.* FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = 1 AND p.uso = 1 AND p.pedido = @p0", devolucao).Rows.Cast<DataRow>().Single();
+            DataRow item = Sql("SELECT p.pedido_original, i.* FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = 1 AND p.uso = 1 AND p.pedido = @p0 AND p.pedido_original = @p1", devolucao, "CT" + numero.ToString("0000")).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "CT" + numero.ToString("0000"), 6, "1949", true, 4.0 }, new[] { item["pedido_original"], item["tipo"], item["cfo"], item["operacao"], item["quantidade"] });
             Assert.EndsWith("|2", Sql("SELECT responsavel FROM empresa_contratos WHERE empresa_id = 1 AND cliente_id = @p0", numero).Rows[0][0].ToString());
         }
