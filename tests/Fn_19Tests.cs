@@ -358,6 +358,9 @@ namespace tests
             Assert.Equal(8L, Valor("SELECT count(*) FROM contrapartida WHERE nrocomum IN (SELECT nrocomum FROM corrente WHERE pedido = @p0)", pedido));
             Assert.Equal("33.26 1/2 33.27 2/2", Valor("SELECT string_agg(saldo || ' ' || right(complemento, 3), ' ' ORDER BY titulo) FROM titulos WHERE pedido = @p0", pedido));
             Assert.Equal(pedido, Convert.ToInt32(Valor("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = 1 AND item = 5")));
+            // The order reloads with its three payment rows (each on an account of contas).
+            pdv.PesquisaPedido(pedido, 0);
+            Assert.Equal(3, pdv.dtFinanceiro.Rows.Count);
         }
 
         [Fact]

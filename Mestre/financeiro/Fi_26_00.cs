@@ -2,12 +2,14 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Mestre.Properties;
 
 namespace financeiro
 {
     /// <summary>
-    /// Payment entry for one payment type: the amount split into instalments from a first due date, added to
-    /// the caller's dtFinanceiro, with the type's row of the caller's payment grid updated.
+    /// Payment entry for one payment type: the amount split into instalments from a first due date on an account
+    /// (ContaPadrao when it is one of contas), added to the caller's dtFinanceiro, with the type's row of the
+    /// caller's payment grid updated.
     /// </summary>
     public class Fi_26_00 : Form
     {
@@ -16,12 +18,14 @@ namespace financeiro
         public TextBox txtParcelas;
         public TextBox txtIntervalo;
         public DateTimePicker dtVencimento;
+        public ComboBox cbConta;
         private Button btnConfirmar;
         private Label lblCliente;
         private Label label1;
         private Label label2;
         private Label label3;
         private Label label4;
+        private Label label5;
         string nome_cliente;
         DataTable dtFinanceiro;
         string formulario_chamador;
@@ -37,6 +41,16 @@ namespace financeiro
             this.lblCliente.Text = nome_cliente + " - Total: " + valor_total.ToString("n2");
             double lancado = dtFinanceiro.Columns.Contains("valor") ? dtFinanceiro.AsEnumerable().Sum(r => Convert.ToDouble(r["valor"])) : 0;
             this.txtValor.Text = Math.Max(0, valor_total - lancado).ToString("n2");
+            this.cbConta.DataSource = new Mestre.classes.comandos_sql().RetornaDataSet("SELECT auxiliar, descricao FROM contas WHERE empresa_id = @p0 ORDER BY auxiliar",
+                Settings.Default.SettingEmpresa).Tables[0];
+            this.cbConta.DisplayMember = "descricao";
+            this.cbConta.ValueMember = "auxiliar";
+        }
+
+        private void Fi_26_00_Load(object sender, EventArgs e)
+        {
+            if (this.ContaPadrao != 0)
+                this.cbConta.SelectedValue = this.ContaPadrao;
         }
 
         private void btnConfirmar_Click(object sender, EventArgs e)
@@ -45,11 +59,11 @@ namespace financeiro
             {
                 decimal valor = Convert.ToDecimal(this.txtValor.Text);
                 int parcelas = Convert.ToInt32(this.txtParcelas.Text);
-                if (valor <= 0 || parcelas < 1)
-                    throw new Exception("Informe o valor e o número de parcelas!");
+                if (valor <= 0 || parcelas < 1 || this.cbConta.SelectedValue == null)
+                    throw new Exception("Informe o valor, o número de parcelas e a conta!");
                 int intervalo = Convert.ToInt32(this.txtIntervalo.Text);
                 LancaParcelas(this.formulario_chamador, this.dtFinanceiro, this.tipo_pagamento, valor,
-                    Enumerable.Range(0, parcelas).Select(i => this.dtVencimento.Value.Date.AddDays(i * intervalo)).ToArray(), this.ContaPadrao, this.nome_cliente, false);
+                    Enumerable.Range(0, parcelas).Select(i => this.dtVencimento.Value.Date.AddDays(i * intervalo)).ToArray(), Convert.ToInt32(this.cbConta.SelectedValue), this.nome_cliente, false);
                 this.Close();
             }
             catch (Exception ex)
@@ -119,6 +133,8 @@ namespace financeiro
             this.dtVencimento = new DateTimePicker();
             this.label4 = new Label();
             this.txtIntervalo = new TextBox();
+            this.label5 = new Label();
+            this.cbConta = new ComboBox();
             this.btnConfirmar = new Button();
             this.lblCliente.Location = new System.Drawing.Point(12, 9);
             this.lblCliente.Size = new System.Drawing.Size(330, 18);
@@ -143,19 +159,26 @@ namespace financeiro
             this.txtIntervalo.Location = new System.Drawing.Point(140, 113);
             this.txtIntervalo.Name = "txtIntervalo";
             this.txtIntervalo.Text = "30";
-            this.btnConfirmar.Location = new System.Drawing.Point(242, 145);
+            this.label5.Location = new System.Drawing.Point(12, 142);
+            this.label5.Text = "Conta:";
+            this.cbConta.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbConta.Location = new System.Drawing.Point(140, 139);
+            this.cbConta.Name = "cbConta";
+            this.cbConta.Size = new System.Drawing.Size(202, 21);
+            this.btnConfirmar.Location = new System.Drawing.Point(242, 171);
             this.btnConfirmar.Name = "btnConfirmar";
             this.btnConfirmar.Size = new System.Drawing.Size(100, 25);
             this.btnConfirmar.Text = "Confirmar";
             this.btnConfirmar.Click += new EventHandler(this.btnConfirmar_Click);
             this.AcceptButton = this.btnConfirmar;
-            this.ClientSize = new System.Drawing.Size(355, 182);
+            this.ClientSize = new System.Drawing.Size(355, 208);
             this.Controls.AddRange(new Control[] { this.lblCliente, this.label1, this.txtValor, this.label2, this.txtParcelas, this.label3, this.dtVencimento,
-                this.label4, this.txtIntervalo, this.btnConfirmar });
+                this.label4, this.txtIntervalo, this.label5, this.cbConta, this.btnConfirmar });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "Fi_26_00";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "LANÇAMENTO DE PARCELAS";
+            this.Load += new EventHandler(this.Fi_26_00_Load);
         }
     }
 }
