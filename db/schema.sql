@@ -595,3 +595,12 @@ CREATE TABLE logs (
     campo_principal varchar(60),
     campos_alterados text
 );
+
+-- Fn_15_00: options each screen keeps between openings, per user (Mestre.classes.custom_settings).
+CREATE TABLE custom_settings (
+    formulario varchar(30) NOT NULL,
+    usuario varchar(30) NOT NULL,
+    nome varchar(50) NOT NULL,
+    valor text,
+    PRIMARY KEY (formulario, usuario, nome)
+);

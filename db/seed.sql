@@ -19,6 +19,54 @@ INSERT INTO menus_itens (empresa_id, usuario, programa, descricao, tipo) VALUES
     (1, 'ADMIN', 'Nt_02_00', 'CF-e', 22),
     (1, 'ADMIN', 'Nt_08_00', 'NFC-e', 0);
 
+-- Fn_15_00 (sales by product), ids 100-199: clients 110-111, products 101-103 and service 105, price tables 1 and 2,
+-- March 2021: NF-e 101-102 (103 reversed, 104 in April), CF-e 111 in two SAT series, NFC-e 121, RPS 131-132,
+-- orders 101 invoiced, 102 closed, 103 quote.
+INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
+    (110, 'CLIENTE ALFA LTDA', '11111111000191'),
+    (111, 'CLIENTE BETA ME', '22222222000191');
+INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id) VALUES (110, 1, 110), (111, 1, 111);
+INSERT INTO cfo (record_id, codigo, descricao) VALUES
+    (110, 5102, 'VENDA DE MERCADORIA ADQUIRIDA DE TERCEIROS'),
+    (111, 6102, 'VENDA DE MERCADORIA ADQUIRIDA DE TERCEIROS FORA DO ESTADO');
+INSERT INTO estoque (record_id, empresa_id, codigo, nome, quantidade, situacao, data, marca, cf_codigo) VALUES
+    (110, 1, '101', 'PRODUTO A', 10, true, '10/01/2021', 'MARCA X', '84713012'),
+    (111, 1, '102', 'PRODUTO B', 5, true, '10/01/2021', 'MARCA Y', '85176255'),
+    (112, 1, '103', 'PRODUTO C', 0, true, '10/01/2021', 'MARCA X', '84713012');
+INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor) VALUES
+    (110, 1, '101', 1, 10), (111, 1, '101', 2, 9), (112, 1, '102', 1, 20),
+    (113, 1, '102', 2, 18), (114, 1, '103', 1, 30), (115, 1, '103', 2, 27);
+INSERT INTO nota (record_id, empresa_id, nota, uso, modelo_nota, cliente_id, data_emissao, estornada, serie_sat) VALUES
+    (110, 1, 101, 6, 55, 110, '05/03/2021 10:00', false, ''),
+    (111, 1, 102, 6, 55, 111, '20/03/2021 15:00', false, ''),
+    (112, 1, 103, 6, 55, 110, '22/03/2021 09:00', true, ''),
+    (113, 1, 104, 6, 55, 110, '02/04/2021 09:00', false, ''),
+    (114, 1, 111, 22, 59, 110, '10/03/2021 11:00', false, '900001'),
+    (115, 1, 111, 22, 59, 111, '11/03/2021 11:00', false, '900002'),
+    (116, 1, 121, 21, 65, 111, '12/03/2021 11:00', false, '1'),
+    (117, 1, 131, 12, 12, 111, '15/03/2021 14:00', false, ''),
+    (118, 1, 132, 12, 12, 110, '16/03/2021 14:00', false, '');
+INSERT INTO nota_item (record_id, empresa_id, nota, uso, modelo_nota, serie_sat, codigo, produto, ncm, marca, cfo, unitario, quantidade, valor_ipi, valor_icms_st, desconto, v_icms) VALUES
+    (110, 1, 101, 6, 55, '', '101', 'PRODUTO A', '84713012', 'MARCA X', '5102', 10, 2, 1, 0.5, 0, 3.6),
+    (111, 1, 101, 6, 55, '', '102', 'PRODUTO B', '85176255', 'MARCA Y', '5102', 20, 1, 1, 0, 2, 3.6),
+    (112, 1, 102, 6, 55, '', '101', 'PRODUTO A', '84713012', 'MARCA X', '6102', 10, 4, 2, 1, 0, 4.8),
+    (113, 1, 103, 6, 55, '', '101', 'PRODUTO A', '84713012', 'MARCA X', '5102', 10, 100, 0, 0, 0, 0),
+    (114, 1, 104, 6, 55, '', '102', 'PRODUTO B', '85176255', 'MARCA Y', '5102', 20, 7, 0, 0, 0, 0),
+    (115, 1, 111, 22, 59, '900001', '101', 'PRODUTO A', '84713012', 'MARCA X', '5102', 10, 1, 0, 0, 0, 1.8),
+    (116, 1, 111, 22, 59, '900002', '102', 'PRODUTO B', '85176255', 'MARCA Y', '5102', 20, 2, 0, 0, 0, 7.2),
+    (117, 1, 121, 21, 65, '1', '102', 'PRODUTO B', '85176255', 'MARCA Y', '5102', 20, 3, 0, 0, 0, 10.8),
+    (118, 1, 131, 12, 12, '', '105', 'SERVICO DE INSTALACAO', '', '', '', 150, 1, 0, 0, 0, 0),
+    (119, 1, 132, 12, 12, '', '105', 'SERVICO DE INSTALACAO', '', '', '', 150, 2, 0, 0, 0, 0);
+INSERT INTO pedido (record_id, empresa_id, uso, pedido, cliente_id, situacao, caixa, emissao) VALUES
+    (110, 1, 1, 101, 110, true, true, '12/03/2021 10:00'),
+    (111, 1, 1, 102, 111, true, false, '15/03/2021 10:00'),
+    (112, 1, 1, 103, 110, false, false, '18/03/2021 10:00');
+INSERT INTO pedido_item (record_id, item, empresa_id, uso, pedido, codigo, produto, marca, unitario, quantidade) VALUES
+    (110, 1, 1, 1, 101, '101', 'PRODUTO A', 'MARCA X', 10, 2),
+    (111, 1, 1, 1, 102, '102', 'PRODUTO B', 'MARCA Y', 20, 1),
+    (112, 1, 1, 1, 103, '101', 'PRODUTO A', 'MARCA X', 10, 5),
+    (113, 2, 1, 1, 103, '102', 'PRODUTO B', 'MARCA Y', 20, 1);
+
 -- Fn_24_00/Fn_24_03 (Banco do Brasil boletos), ids 400-499: the company's own client settings and main address
 -- (record_id 400: the defaults of every client), its BB account (convênio 1234567 = stand-in default),
 -- states 401-403 and cities 401-405, client 401 with its own settings, client 402 falling back to the company's,

@@ -200,7 +200,7 @@ namespace financeiro2
             this.dtLista.Clear();
             string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
             string path = Path.Combine(directoryName, "vendas_por_produtos.txt");
-            path = path.Replace("file:\\", "");
+            path = path.Replace("file:\\", "").Replace("file:", "");
             if (File.Exists(path))
             {
                 string[] collection = File.ReadAllLines(path);
@@ -314,7 +314,7 @@ namespace financeiro2
 
         private void grid_produtos_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == this.grid_produtos.Columns["excluir"].Index)
+            if (e.ColumnIndex == this.grid_produtos.Columns["Excluir"].Index)
             {
                 ((DataRowView)this.lista_bindingSource.Current).Delete();
             }
@@ -328,7 +328,7 @@ namespace financeiro2
             {
                 string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
                 string path = Path.Combine(directoryName, "vendas_por_produtos.txt");
-                path = path.Replace("file:\\", "");
+                path = path.Replace("file:\\", "").Replace("file:", "");
                 if (File.Exists(path))
                 {
                     File.Delete(path);
@@ -357,7 +357,7 @@ namespace financeiro2
             this.dt_lista_cfops.Clear();
             string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
             string path = Path.Combine(directoryName, "vendas_por_produtos_cfops.txt");
-            path = path.Replace("file:\\", "");
+            path = path.Replace("file:\\", "").Replace("file:", "");
             if (File.Exists(path))
             {
                 string[] collection = File.ReadAllLines(path);
@@ -429,7 +429,7 @@ namespace financeiro2
 
         private void txt_cfop_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!string.IsNullOrEmpty(this.txt_cfop.Text.Trim()) && (this.txt_cfop.Text != "Insira aqui o código da CFOP"))
+            if (!string.IsNullOrEmpty(this.txt_cfop.Text.Trim()) && (this.txt_cfop.Text.Trim() != "Insira aqui o código da CFOP"))
             {
                 this.Pesquisa_cfop(this.txt_cfop.Text.Trim());
             }
@@ -457,7 +457,7 @@ namespace financeiro2
             {
                 string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
                 string path = Path.Combine(directoryName, "vendas_por_produtos_cfops.txt");
-                path = path.Replace("file:\\", "");
+                path = path.Replace("file:\\", "").Replace("file:", "");
                 if (File.Exists(path))
                 {
                     File.Delete(path);
@@ -485,7 +485,7 @@ namespace financeiro2
             this.dt_lista_clientes.Clear();
             string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
             string path = Path.Combine(directoryName, "vendas_por_produtos_clientes.txt");
-            path = path.Replace("file:\\", "");
+            path = path.Replace("file:\\", "").Replace("file:", "");
             if (File.Exists(path))
             {
                 string[] collection = File.ReadAllLines(path);
