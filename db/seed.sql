@@ -93,6 +93,114 @@ INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, da
     (402, 1, 402, 402, 'CLIENTE BB PADRAO ME', 1, '01/12/2026', '20/01/2027', 250.00, '001', '1234', '12345', '17', '12345670000000402', ''),
     (403, 1, 403, 401, 'CLIENTE BB PROPRIO LTDA', 1, '01/12/2026', '10/02/2027', 90.00, '001', '1234', '12345', '17', '12345670000000403', '');
 
+-- Fn_03_00 (boletos and remittance files), ids 300-399, titles 3001-3007: banks 341/033/237 and three accounts of company 1
+-- (301 Itaú CNAB400 and 302 Santander CNAB240 issued by the company, 303 Bradesco CNAB400 issued by the bank), parameter 55
+-- whose folders are the relative path "Bancos" (beside the program; the code's own default is C:\Bancos\), clients 301 with
+-- its own interest/fine/discount/protest settings, 302 falling back to the company's row (400), 303 with a protest without
+-- days (a restriction), 304 without CEP (a remittance error); e-mail contacts: 301 one, 303 two. Open titles 3001-3007
+-- (3003 already sent); sispag 301-305 on the Itaú account (303 in remittance 5, the others not sent) and 306-307 on Santander.
+-- Every bank gets a 1x1 PNG logo, which the screen shows.
+INSERT INTO banco (record_id, banco, nome) VALUES (301, '341', 'BANCO ITAU SA'), (302, '033', 'BANCO SANTANDER'), (303, '237', 'BANCO BRADESCO');
+UPDATE banco SET logotipo = decode('iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==', 'base64') WHERE logotipo IS NULL;
+INSERT INTO empresa_bancos (record_id, empresa_id, emite_boleto, banco, agencia, dac_agencia, conta, dac_conta, carteira, aceite, documento, operacao, especie, instrucoes, seu_numero) VALUES
+    (301, 1, false, '341', '1234', '0', '12345', '6', '109', 'N', '', '', '01', 'NAO RECEBER APOS 30 DIAS DO VENCIMENTO', '2'),
+    (302, 1, false, '033', '4321', '0', '1234567', '8', '101', 'N', '123456789012345', '', '02', '', '1'),
+    (303, 1, true, '237', '1111', '1', '7654321', '0', '09', 'N', '1234567', '', '01', '', '2');
+INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status, usuario, grupo, tabela) VALUES
+    (301, 1, 55, 10, 'Bancos;Bancos;True;Segue em anexo os boletos.;DM;False;False;False;0;341;False;False;0|smtp.exemplo.com.br;boletos@exemplo.com.br;587;True;boletos;senha', true, 4, 1, 2);
+INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
+    (301, 'CLIENTE JUROS PROPRIOS LTDA', '30130130000101'),
+    (302, 'CLIENTE PADRAO DA EMPRESA ME', '30230230000102'),
+    (303, 'CLIENTE SEM DIAS DE PROTESTO LTDA', '30330330000103'),
+    (304, 'CLIENTE SEM CEP ME', '30430430000104');
+INSERT INTO diversos_enderecos (record_id, empresa_id, tipo_endereco, endereco, numero_imovel, bairro, cidade, estado, cep) VALUES
+    (301, 301, 1, 'RUA DAS PALMEIRAS', '301', 'CENTRO', 'SAO PAULO', 'SP', '01002-000'),
+    (302, 302, 1, 'AVENIDA PAULISTA', '302', 'BELA VISTA', 'SAO PAULO', 'SP', '01310-100'),
+    (303, 303, 1, 'RUA SÃO JOÃO', '303', 'CENTRO', 'CAMPINAS', 'SP', '13010-001'),
+    (304, 304, 1, 'RUA SEM CEP', '304', 'CENTRO', 'SANTOS', 'SP', '');
+INSERT INTO diversos_contatos (record_id, empresa_id, tipo, descricao) VALUES
+    (301, 301, 3, 'financeiro@juros.com.br'), (302, 303, 3, 'contas@semdias.com.br'), (303, 303, 3, 'boletos@semdias.com.br');
+INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, codigo_juro, txa_mensal_juro, redespacho, iss, codigo_desconto, txa_mensal_desconto, codigo_protesto, nro_dias_protesto, cod_dias_baixa, dias_baixa) VALUES
+    (301, 1, 301, 1, 3, 2, 2, 1, 5, 2, 3, 1, 30),
+    (302, 1, 302, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL),
+    (303, 1, 303, 3, 0, 0, 0, 0, 0, 1, 0, 1, 30),
+    (304, 1, 304, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
+INSERT INTO titulos (record_id, empresa_id, titulo, pedido, nota, vencimento, valor, sispag, complemento) VALUES
+    (301, 1, 3001, 3001, 31, '10/01/2027', 1000.00, false, 'PEDIDO 3001'),
+    (302, 1, 3002, 3002, 32, '15/01/2027', 500.00, false, 'PEDIDO 3002'),
+    (303, 1, 3003, 3003, 33, '20/01/2027', 200.00, true, 'PEDIDO 3003'),
+    (304, 1, 3004, 3004, 34, '12/01/2027', 300.00, false, 'PEDIDO 3004'),
+    (305, 1, 3005, 3005, 35, '14/01/2027', 400.00, false, 'PEDIDO 3005'),
+    (306, 1, 3006, 3006, 36, '18/01/2027', 600.00, false, 'PEDIDO 3006'),
+    (307, 1, 3007, 3007, 37, '19/01/2027', 700.00, false, 'PEDIDO 3007');
+INSERT INTO caixa_movimento (record_id, empresa_id, titulo, pedido, nota, diversos_id, vencimento, data, valor, uso, tipo, parcela) VALUES
+    (301, 1, 3001, 3001, 31, 301, '10/01/2027', '01/12/2026 10:00', 1000.00, 1, 6, 1),
+    (302, 1, 3002, 3002, 32, 302, '15/01/2027', '01/12/2026 10:00', 500.00, 1, 6, 1),
+    (303, 1, 3003, 3003, 33, 301, '20/01/2027', '01/12/2026 10:00', 200.00, 1, 6, 1),
+    (304, 1, 3004, 3004, 34, 303, '12/01/2027', '01/12/2026 10:00', 300.00, 1, 6, 1),
+    (305, 1, 3005, 3005, 35, 304, '14/01/2027', '01/12/2026 10:00', 400.00, 1, 6, 1),
+    (306, 1, 3006, 3006, 36, 302, '18/01/2027', '02/12/2026 10:00', 600.00, 1, 6, 1),
+    (307, 1, 3007, 3007, 37, 301, '19/01/2027', '02/12/2026 10:00', 700.00, 1, 6, 1);
+INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, data, vencimento, valor, banco, agencia, conta, carteira, nosso_numero) VALUES
+    (301, 1, 3001, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '01/12/2026', '10/01/2027', 1000.00, '341', '1234', '12345', '109', '109/00003001-8'),
+    (302, 1, 3002, 302, 'CLIENTE PADRAO DA EMPRESA ME', -1, '01/12/2026', '15/01/2027', 500.00, '341', '1234', '12345', '109', '109/00003002-6'),
+    (303, 1, 3003, 301, 'CLIENTE JUROS PROPRIOS LTDA', 5, '01/12/2026', '20/01/2027', 200.00, '341', '1234', '12345', '109', '109/00003003-4'),
+    (304, 1, 3004, 303, 'CLIENTE SEM DIAS DE PROTESTO LTDA', -1, '01/12/2026', '12/01/2027', 300.00, '341', '1234', '12345', '109', '109/00003004-2'),
+    (305, 1, 3005, 304, 'CLIENTE SEM CEP ME', -1, '01/12/2026', '14/01/2027', 400.00, '341', '1234', '12345', '109', '109/00003005-0'),
+    (306, 1, 3006, 302, 'CLIENTE PADRAO DA EMPRESA ME', -1, '02/12/2026', '18/01/2027', 600.00, '033', '4321', '1234567', '101', '0000000030068'),
+    (307, 1, 3007, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '02/12/2026', '19/01/2027', 700.00, '033', '4321', '1234567', '101', '0000000030076');
+
+-- Fn_19_00 (PDV), ids 500-549: customer 233 is the code's default CONSUMIDOR-99999; customers 501 (credit limit
+-- 1000,00) and 502; salespeople 511-513 (numbers 1-3 with commission %, 513 inactive); units 501-502; products 1001
+-- and 1002 by barcode (1002 by lots, L2020 expired), 2001 sold by scale label (2001000019953 = 19,95); price tables
+-- 1 and 2; manager GERENTE/1234; accounts 501-503; the PDV parameters (orders from 5001, titles from 5001,
+-- nrocomum from 50001; discount cap 5 %; parameter 78 = payment types|ask before delete|edit unit price|...; cash
+-- register CAIXA 01 of Fn_06's rows for ADMIN).
+INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
+    (233, 'CONSUMIDOR', '99999'),
+    (501, 'MARIA DA SILVA', '52998224725'),
+    (502, 'COMERCIAL ALFA LTDA', '11444777000161'),
+    (511, 'JOAO VENDEDOR', '11144477735'),
+    (512, 'ANA VENDEDORA', '12345678909'),
+    (513, 'PEDRO VENDEDOR', '98765432100');
+INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, comissao_vendedor, vendedor_ativo, limite_credito) VALUES
+    (500, 1, 233, 1, 0, 0, true, 0),
+    (501, 1, 501, 1, 0, 0, true, 1000),
+    (502, 1, 502, 1, 0, 0, true, 0),
+    (511, 1, 511, 4, 1, 5, true, 0),
+    (512, 1, 512, 4, 2, 3, true, 0),
+    (513, 1, 513, 4, 3, 2, false, 0);
+INSERT INTO unidade (record_id, abreviado) VALUES (501, 'UN'), (502, 'KG');
+INSERT INTO estoque (record_id, empresa_id, codigo, nome, codigo_barra, unidade, medida_saida, tipo, quantidade, controla_lote) VALUES
+    (501, 1, '1001', 'ARROZ TIPO 1 5KG', '7891000100103', 501, 501, 1, 200, false),
+    (502, 1, '1002', 'FEIJAO CARIOCA 1KG', '7891000100202', 501, 501, 1, 40, true),
+    (503, 1, '2001', 'QUEIJO MUSSARELA KG', '', 502, 502, 1, 20, false);
+INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor) VALUES
+    (501, 1, '1001', 1, 25.90), (502, 1, '1001', 2, 24.50), (503, 1, '1002', 1, 8.50),
+    (504, 1, '1002', 2, 7.90), (505, 1, '2001', 1, 39.90), (506, 1, '2001', 2, 37.90);
+INSERT INTO produtos_lote (record_id, empresa_id, codigo, lote, quantidade, validade) VALUES
+    (501, 1, '1002', 'L2020', 5, '01/01/2020'),
+    (502, 1, '1002', 'L2030', 10, '31/01/2030'),
+    (503, 1, '1002', 'L2031', 30, '30/06/2031');
+INSERT INTO empresa_senhas (record_id, empresa_id, usuario, senha, tipo_usuario) VALUES (501, 1, 'GERENTE', '1234', 2);
+INSERT INTO contas (record_id, empresa_id, auxiliar, descricao) VALUES
+    (501, 1, 2105, 'COMISSOES A PAGAR'), (502, 1, 3105, 'DESPESAS COM COMISSOES'), (503, 1, 1105, 'BANCO CONTA MOVIMENTO');
+INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status) VALUES
+    (501, 1, 5, 5000, '', false),
+    (502, 1, 9, 1, '2105|3105', false),
+    (503, 1, 19, 50000, '', false),
+    (504, 1, 29, 2, '', false),
+    (505, 1, 31, 5000, '', false),
+    (506, 1, 32, 0, '', false),
+    (507, 1, 37, 5, '', false),
+    (508, 1, 40, 1105, '', false),
+    (509, 1, 53, 3, '', false),
+    (510, 1, 68, 0, '', false),
+    (511, 1, 78, 0, '1,2,3,4,5,6,8,19,21,22,23,24,25,28,29,30|true|true|false|false|false|false|0|false|0|false', true),
+    (512, 1, 84, 3, '', false),
+    (513, 1, 93, -1, '', false),
+    (514, 1, 112, 0, '', true);
+
 -- Fn_06_00/Fn_06_30 (contracts and service contracts), ids 200-299: the company's trade data, phone and e-mail
 -- (contract header); clients 201 (company) and 202 (person) with address, phone and e-mail; salesperson 203
 -- (number 203); unit 201; products 201-202; sales orders 200 (of contract 202, in progress), 201 and 202 (open, to
@@ -245,114 +353,6 @@ INSERT INTO titulos (record_id, empresa_id, origem, vencimento, saldo, comissao,
 INSERT INTO mensagens (record_id, empresa_id, tipo, numero, sequencia, descricao, modelo_nota) VALUES (560, 1, 7, 5502, 0, '|', 0), (570, 1, 7, 5503, 0, '|', 0);
 INSERT INTO nota (record_id, empresa_id, nota, uso, modelo_nota, pedido, cliente_id, data_emissao, status, serie_sat) VALUES
     (570, 1, 5503, 22, 22, 5503, 550, '12/12/2026 12:00', true, '900001');
-
--- Fn_19_00 (PDV), ids 500-549: customer 233 is the code's default CONSUMIDOR-99999; customers 501 (credit limit
--- 1000,00) and 502; salespeople 511-513 (numbers 1-3 with commission %, 513 inactive); units 501-502; products 1001
--- and 1002 by barcode (1002 by lots, L2020 expired), 2001 sold by scale label (2001000019953 = 19,95); price tables
--- 1 and 2; manager GERENTE/1234; accounts 501-503; the PDV parameters (orders from 5001, titles from 5001,
--- nrocomum from 50001; discount cap 5 %; parameter 78 = payment types|ask before delete|edit unit price|...; cash
--- register CAIXA 01 of Fn_06's rows for ADMIN).
-INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
-    (233, 'CONSUMIDOR', '99999'),
-    (501, 'MARIA DA SILVA', '52998224725'),
-    (502, 'COMERCIAL ALFA LTDA', '11444777000161'),
-    (511, 'JOAO VENDEDOR', '11144477735'),
-    (512, 'ANA VENDEDORA', '12345678909'),
-    (513, 'PEDRO VENDEDOR', '98765432100');
-INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, comissao_vendedor, vendedor_ativo, limite_credito) VALUES
-    (500, 1, 233, 1, 0, 0, true, 0),
-    (501, 1, 501, 1, 0, 0, true, 1000),
-    (502, 1, 502, 1, 0, 0, true, 0),
-    (511, 1, 511, 4, 1, 5, true, 0),
-    (512, 1, 512, 4, 2, 3, true, 0),
-    (513, 1, 513, 4, 3, 2, false, 0);
-INSERT INTO unidade (record_id, abreviado) VALUES (501, 'UN'), (502, 'KG');
-INSERT INTO estoque (record_id, empresa_id, codigo, nome, codigo_barra, unidade, medida_saida, tipo, quantidade, controla_lote) VALUES
-    (501, 1, '1001', 'ARROZ TIPO 1 5KG', '7891000100103', 501, 501, 1, 200, false),
-    (502, 1, '1002', 'FEIJAO CARIOCA 1KG', '7891000100202', 501, 501, 1, 40, true),
-    (503, 1, '2001', 'QUEIJO MUSSARELA KG', '', 502, 502, 1, 20, false);
-INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor) VALUES
-    (501, 1, '1001', 1, 25.90), (502, 1, '1001', 2, 24.50), (503, 1, '1002', 1, 8.50),
-    (504, 1, '1002', 2, 7.90), (505, 1, '2001', 1, 39.90), (506, 1, '2001', 2, 37.90);
-INSERT INTO produtos_lote (record_id, empresa_id, codigo, lote, quantidade, validade) VALUES
-    (501, 1, '1002', 'L2020', 5, '01/01/2020'),
-    (502, 1, '1002', 'L2030', 10, '31/01/2030'),
-    (503, 1, '1002', 'L2031', 30, '30/06/2031');
-INSERT INTO empresa_senhas (record_id, empresa_id, usuario, senha, tipo_usuario) VALUES (501, 1, 'GERENTE', '1234', 2);
-INSERT INTO contas (record_id, empresa_id, auxiliar, descricao) VALUES
-    (501, 1, 2105, 'COMISSOES A PAGAR'), (502, 1, 3105, 'DESPESAS COM COMISSOES'), (503, 1, 1105, 'BANCO CONTA MOVIMENTO');
-INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status) VALUES
-    (501, 1, 5, 5000, '', false),
-    (502, 1, 9, 1, '2105|3105', false),
-    (503, 1, 19, 50000, '', false),
-    (504, 1, 29, 2, '', false),
-    (505, 1, 31, 5000, '', false),
-    (506, 1, 32, 0, '', false),
-    (507, 1, 37, 5, '', false),
-    (508, 1, 40, 1105, '', false),
-    (509, 1, 53, 3, '', false),
-    (510, 1, 68, 0, '', false),
-    (511, 1, 78, 0, '1,2,3,4,5,6,8,19,21,22,23,24,25,28,29,30|true|true|false|false|false|false|0|false|0|false', true),
-    (512, 1, 84, 3, '', false),
-    (513, 1, 93, -1, '', false),
-    (514, 1, 112, 0, '', true);
-
--- Fn_03_00 (boletos and remittance files), ids 300-399, titles 3001-3007: banks 341/033/237 and three accounts of company 1
--- (301 Itaú CNAB400 and 302 Santander CNAB240 issued by the company, 303 Bradesco CNAB400 issued by the bank), parameter 55
--- whose folders are the relative path "Bancos" (beside the program; the code's own default is C:\Bancos\), clients 301 with
--- its own interest/fine/discount/protest settings, 302 falling back to the company's row (400), 303 with a protest without
--- days (a restriction), 304 without CEP (a remittance error); e-mail contacts: 301 one, 303 two. Open titles 3001-3007
--- (3003 already sent); sispag 301-305 on the Itaú account (303 in remittance 5, the others not sent) and 306-307 on Santander.
--- Every bank gets a 1x1 PNG logo, which the screen shows.
-INSERT INTO banco (record_id, banco, nome) VALUES (301, '341', 'BANCO ITAU SA'), (302, '033', 'BANCO SANTANDER'), (303, '237', 'BANCO BRADESCO');
-UPDATE banco SET logotipo = decode('iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==', 'base64') WHERE logotipo IS NULL;
-INSERT INTO empresa_bancos (record_id, empresa_id, emite_boleto, banco, agencia, dac_agencia, conta, dac_conta, carteira, aceite, documento, operacao, especie, instrucoes, seu_numero) VALUES
-    (301, 1, false, '341', '1234', '0', '12345', '6', '109', 'N', '', '', '01', 'NAO RECEBER APOS 30 DIAS DO VENCIMENTO', '2'),
-    (302, 1, false, '033', '4321', '0', '1234567', '8', '101', 'N', '123456789012345', '', '02', '', '1'),
-    (303, 1, true, '237', '1111', '1', '7654321', '0', '09', 'N', '1234567', '', '01', '', '2');
-INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status, usuario, grupo, tabela) VALUES
-    (301, 1, 55, 10, 'Bancos;Bancos;True;Segue em anexo os boletos.;DM;False;False;False;0;341;False;False;0|smtp.exemplo.com.br;boletos@exemplo.com.br;587;True;boletos;senha', true, 4, 1, 2);
-INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
-    (301, 'CLIENTE JUROS PROPRIOS LTDA', '30130130000101'),
-    (302, 'CLIENTE PADRAO DA EMPRESA ME', '30230230000102'),
-    (303, 'CLIENTE SEM DIAS DE PROTESTO LTDA', '30330330000103'),
-    (304, 'CLIENTE SEM CEP ME', '30430430000104');
-INSERT INTO diversos_enderecos (record_id, empresa_id, tipo_endereco, endereco, numero_imovel, bairro, cidade, estado, cep) VALUES
-    (301, 301, 1, 'RUA DAS PALMEIRAS', '301', 'CENTRO', 'SAO PAULO', 'SP', '01002-000'),
-    (302, 302, 1, 'AVENIDA PAULISTA', '302', 'BELA VISTA', 'SAO PAULO', 'SP', '01310-100'),
-    (303, 303, 1, 'RUA SÃO JOÃO', '303', 'CENTRO', 'CAMPINAS', 'SP', '13010-001'),
-    (304, 304, 1, 'RUA SEM CEP', '304', 'CENTRO', 'SANTOS', 'SP', '');
-INSERT INTO diversos_contatos (record_id, empresa_id, tipo, descricao) VALUES
-    (301, 301, 3, 'financeiro@juros.com.br'), (302, 303, 3, 'contas@semdias.com.br'), (303, 303, 3, 'boletos@semdias.com.br');
-INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, codigo_juro, txa_mensal_juro, redespacho, iss, codigo_desconto, txa_mensal_desconto, codigo_protesto, nro_dias_protesto, cod_dias_baixa, dias_baixa) VALUES
-    (301, 1, 301, 1, 3, 2, 2, 1, 5, 2, 3, 1, 30),
-    (302, 1, 302, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL),
-    (303, 1, 303, 3, 0, 0, 0, 0, 0, 1, 0, 1, 30),
-    (304, 1, 304, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
-INSERT INTO titulos (record_id, empresa_id, titulo, pedido, nota, vencimento, valor, sispag, complemento) VALUES
-    (301, 1, 3001, 3001, 31, '10/01/2027', 1000.00, false, 'PEDIDO 3001'),
-    (302, 1, 3002, 3002, 32, '15/01/2027', 500.00, false, 'PEDIDO 3002'),
-    (303, 1, 3003, 3003, 33, '20/01/2027', 200.00, true, 'PEDIDO 3003'),
-    (304, 1, 3004, 3004, 34, '12/01/2027', 300.00, false, 'PEDIDO 3004'),
-    (305, 1, 3005, 3005, 35, '14/01/2027', 400.00, false, 'PEDIDO 3005'),
-    (306, 1, 3006, 3006, 36, '18/01/2027', 600.00, false, 'PEDIDO 3006'),
-    (307, 1, 3007, 3007, 37, '19/01/2027', 700.00, false, 'PEDIDO 3007');
-INSERT INTO caixa_movimento (record_id, empresa_id, titulo, pedido, nota, diversos_id, vencimento, data, valor, uso, tipo, parcela) VALUES
-    (301, 1, 3001, 3001, 31, 301, '10/01/2027', '01/12/2026 10:00', 1000.00, 1, 6, 1),
-    (302, 1, 3002, 3002, 32, 302, '15/01/2027', '01/12/2026 10:00', 500.00, 1, 6, 1),
-    (303, 1, 3003, 3003, 33, 301, '20/01/2027', '01/12/2026 10:00', 200.00, 1, 6, 1),
-    (304, 1, 3004, 3004, 34, 303, '12/01/2027', '01/12/2026 10:00', 300.00, 1, 6, 1),
-    (305, 1, 3005, 3005, 35, 304, '14/01/2027', '01/12/2026 10:00', 400.00, 1, 6, 1),
-    (306, 1, 3006, 3006, 36, 302, '18/01/2027', '02/12/2026 10:00', 600.00, 1, 6, 1),
-    (307, 1, 3007, 3007, 37, 301, '19/01/2027', '02/12/2026 10:00', 700.00, 1, 6, 1);
-INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, data, vencimento, valor, banco, agencia, conta, carteira, nosso_numero) VALUES
-    (301, 1, 3001, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '01/12/2026', '10/01/2027', 1000.00, '341', '1234', '12345', '109', '109/00003001-8'),
-    (302, 1, 3002, 302, 'CLIENTE PADRAO DA EMPRESA ME', -1, '01/12/2026', '15/01/2027', 500.00, '341', '1234', '12345', '109', '109/00003002-6'),
-    (303, 1, 3003, 301, 'CLIENTE JUROS PROPRIOS LTDA', 5, '01/12/2026', '20/01/2027', 200.00, '341', '1234', '12345', '109', '109/00003003-4'),
-    (304, 1, 3004, 303, 'CLIENTE SEM DIAS DE PROTESTO LTDA', -1, '01/12/2026', '12/01/2027', 300.00, '341', '1234', '12345', '109', '109/00003004-2'),
-    (305, 1, 3005, 304, 'CLIENTE SEM CEP ME', -1, '01/12/2026', '14/01/2027', 400.00, '341', '1234', '12345', '109', '109/00003005-0'),
-    (306, 1, 3006, 302, 'CLIENTE PADRAO DA EMPRESA ME', -1, '02/12/2026', '18/01/2027', 600.00, '033', '4321', '1234567', '101', '0000000030068'),
-    (307, 1, 3007, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '02/12/2026', '19/01/2027', 700.00, '033', '4321', '1234567', '101', '0000000030076');
 
 -- Screens add their rows above this line.
 -- Serial columns continue after the ids given above.

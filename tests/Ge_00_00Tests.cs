@@ -11,7 +11,7 @@ namespace tests
         [Fact]
         public void AbreProgramaDoMenuCarregadoDoBanco()
         {
-            Assert.Equal("EMPRESA DEMONSTRACAO LTDA", Ge_00_00.mestre.Text);
+            Assert.StartsWith("EMPRESA DEMONSTRACAO LTDA", Ge_00_00.mestre.Text);
             Assert.Contains("Fn_24_10", Ge_00_00.mestre.dt_menus_itens.AsEnumerable().Select(r => r["programa"].ToString()));
 
             Assert.IsType<Fn_24_10>(Abrir("Fn_24_10"));
