@@ -86,7 +86,11 @@ namespace Mestre
             Tipo = 0;
             Form frm = (Form)assembly.CreateInstance("financeiro2." + programa);
             frm.MdiParent = this;
+            // Shown normal first: Mono gives a form shown maximized a 2x2 normal size to come back to.
+            FormWindowState estado = frm.WindowState;
+            frm.WindowState = FormWindowState.Normal;
             frm.Show();
+            frm.WindowState = estado;
             return frm;
         }
     }

@@ -122,6 +122,9 @@ namespace tests
             Assert.Same(Ge_00_00.mestre, pdv.MdiParent);
             Assert.Equal(FormWindowState.Normal, pdv.WindowState);
             Assert.Equal("^", Campo<Control>(pdv, "btnMinimizar").Text);
+            Assert.True(pdv.Width > 100);
+            Chama(pdv, "btnMinimizar_Click", pdv, EventArgs.Empty);
+            Assert.Equal(FormWindowState.Maximized, pdv.WindowState);
 
             FechandoDialogos(() => Chama(pdv, "btn_sair_pdv_Click", pdv, EventArgs.Empty), Sim);
             Assert.True(pdv.IsDisposed);
