@@ -269,7 +269,7 @@ namespace financeiro2
                     }
                     else if (configuracoes_banco.LayoutArquivo == (int)eLayoutArquivo.CNAB400)
                     {
-                        montar_arquivo.header_hsbc_400();
+                        tw.WriteLine(montar_arquivo.header_hsbc_400());
                         sequencia_arquivo++;
                     }
                     break;

@@ -223,7 +223,7 @@ namespace financeiro2
                                         clBanco.Banco_selecionado = cod_banco;
                                         clBanco.Nome_banco_selecionado = nome_banco.Trim();
                                         clBanco.Agencia_selecionada = linha.Substring(25, 4);
-                                        clBanco.Conta_selecionada = linha.Substring(30, 7);
+                                        clBanco.Conta_selecionada = linha.Substring(29, 7);
                                         // Carteira comes from positions 21-23 in this layout, not
                                         // from the positions used by bank 341.
                                         clBanco.Carteira_selecionada = linha.Substring(21, 3).Trim().Trim() ;
@@ -235,7 +235,7 @@ namespace financeiro2
                                         cltitulo.Vencimento = Convert.ToDateTime(linha.Substring(120, 2) + "/" + linha.Substring(122, 2) + "/" + linha.Substring(124, 2));
                                         cltitulo.Valor = Convert.ToDouble(linha.Substring(126, 13)) / 100;
                                         cltitulo.Cod_instr_cancelada = "0000";
-                                        cltitulo.Tipo_ocorrencia = linha.Substring(147, 2);
+                                        cltitulo.Tipo_ocorrencia = linha.Substring(108, 2);
                                         cltitulo.Cod_instrucao1 = linha.Substring(156, 2);
                                         cltitulo.Cod_instrucao2 = linha.Substring(158, 2);
 
@@ -295,7 +295,7 @@ namespace financeiro2
                                         cltitulo.Vencimento = Convert.ToDateTime(linha.Substring(120, 2) + "/" + linha.Substring(122, 2) + "/" + linha.Substring(124, 2));
                                         cltitulo.Valor = Convert.ToDouble(linha.Substring(126, 13)) / 100;
                                         cltitulo.Cod_instr_cancelada = "0000";
-                                        cltitulo.Tipo_ocorrencia = linha.Substring(147, 2);
+                                        cltitulo.Tipo_ocorrencia = linha.Substring(108, 2);
                                         cltitulo.Cod_instrucao1 = linha.Substring(156, 2);
                                         cltitulo.Cod_instrucao2 = linha.Substring(158, 2);
 
@@ -352,7 +352,7 @@ namespace financeiro2
                                         // in their place.
                                         clBanco.Agencia_selecionada = "-";
                                         clBanco.Conta_selecionada = "-";
-                                        clBanco.Carteira_selecionada = linha.Substring(108, 1).Trim().Trim();
+                                        clBanco.Carteira_selecionada = linha.Substring(107, 1).Trim().Trim();
 
                                         cltitulo.Nosso_numero = linha.Substring(62, 8).ToString();
                                         cltitulo.Seu_numero = linha.Substring(110, 10).Trim();
@@ -360,7 +360,7 @@ namespace financeiro2
                                         cltitulo.Vencimento = Convert.ToDateTime(linha.Substring(120, 2) + "/" + linha.Substring(122, 2) + "/" + linha.Substring(124, 2));
                                         cltitulo.Valor = Convert.ToDouble(linha.Substring(126, 13)) / 100;
                                         cltitulo.Cod_instr_cancelada = "0000";
-                                        cltitulo.Tipo_ocorrencia = linha.Substring(147, 2);
+                                        cltitulo.Tipo_ocorrencia = linha.Substring(108, 2);
                                         cltitulo.Cod_instrucao1 = linha.Substring(156, 2);
                                         cltitulo.Cod_instrucao2 = linha.Substring(158, 2);
 
@@ -419,13 +419,13 @@ namespace financeiro2
                                         // then positions 91-93.
                                         clBanco.Carteira_selecionada = linha.Substring(106, 2).Trim().Trim() + "-" + linha.Substring(91, 3).Trim().Trim();
 
-                                        cltitulo.Nosso_numero = linha.Substring(62, 11).ToString();
+                                        cltitulo.Nosso_numero = linha.Substring(63, 17).ToString();
                                         cltitulo.Seu_numero = linha.Substring(110, 10).Trim();
                                         cltitulo.Emissao = Convert.ToDateTime(linha.Substring(150, 2) + "/" + linha.Substring(152, 2) + "/" + linha.Substring(154, 2));
                                         cltitulo.Vencimento = Convert.ToDateTime(linha.Substring(120, 2) + "/" + linha.Substring(122, 2) + "/" + linha.Substring(124, 2));
                                         cltitulo.Valor = Convert.ToDouble(linha.Substring(126, 13)) / 100;
                                         cltitulo.Cod_instr_cancelada = "0000";
-                                        cltitulo.Tipo_ocorrencia = linha.Substring(147, 2);
+                                        cltitulo.Tipo_ocorrencia = linha.Substring(108, 2);
                                         cltitulo.Cod_instrucao1 = linha.Substring(156, 2);
                                         cltitulo.Cod_instrucao2 = linha.Substring(158, 2);
 
@@ -482,7 +482,7 @@ namespace financeiro2
                                         cltitulo.Vencimento = Convert.ToDateTime(linha.Substring(120, 2) + "/" + linha.Substring(122, 2) + "/" + linha.Substring(124, 2));
                                         cltitulo.Valor = Convert.ToDouble(linha.Substring(126, 13)) / 100;
                                         cltitulo.Cod_instr_cancelada = "0000";
-                                        cltitulo.Tipo_ocorrencia = linha.Substring(147, 2);
+                                        cltitulo.Tipo_ocorrencia = linha.Substring(108, 2);
                                         // This layout keeps no instruction codes. Because
                                         // Cod_instrucao1 is "", the protest-days check below never
                                         // matches for this bank.
@@ -545,8 +545,8 @@ namespace financeiro2
 
                                         clBanco.Banco_selecionado = cod_banco;
                                         clBanco.Nome_banco_selecionado = nome_banco.Trim();
-                                        clBanco.Agencia_selecionada = linha.Substring(53, 4);
-                                        clBanco.Conta_selecionada = linha.Substring(65, 5) + "-" + linha.Substring(72, 1);
+                                        clBanco.Agencia_selecionada = linha.Substring(54, 4);
+                                        clBanco.Conta_selecionada = linha.Substring(66, 5) + "-" + linha.Substring(72, 1);
 
                                     }
                                     else if (seguimento == 3 && seg == "P")
@@ -626,7 +626,7 @@ namespace financeiro2
                                         cltitulo = new csTitulo();
                                         clFinanceiro = new cs_Financeiro_cliente();
 
-                                        clBanco.Carteira_selecionada = linha.Substring(41, 2).ToString();
+                                        clBanco.Carteira_selecionada = linha.Substring(40, 2).ToString();
 
                                         cltitulo.Nosso_numero = linha.Substring(42, 15).ToString();
                                         cltitulo.Seu_numero = linha.Substring(62, 11).Trim();
