@@ -256,6 +256,10 @@ namespace tests
             for (int i = 0; i < 50 && Consulta("SELECT 1 FROM titulos WHERE titulo IN (3001, 3002) AND sispag").Rows.Count < 2; i++)
                 Thread.Sleep(100);
             Assert.Equal(2, Consulta("SELECT 1 FROM titulos WHERE titulo IN (3001, 3002) AND sispag").Rows.Count);
+
+            string arquivo = Directory.GetFiles(Path.Combine("Bancos", "SISCOB", "REMESSAS"), "*.REM", SearchOption.AllDirectories).Single();
+            Chama("AbrirRelatorioArquivo", new object[] { arquivo, "237", "BRADESCO" });
+            Assert.Equal(new object[] { "1111", "7654321", "3001" }, new[] { "agencia", "conta", "seu_numero" }.Select(c => C<DataTable>("dtRemessas").Rows[0][c]));
         }
 
         [Fact]
