@@ -25,7 +25,7 @@ namespace padrao
             this.tbrSalvarDados.Enabled = false;
             if (documento.Length == 0)
                 return;
-            if (!(documento.Length == 14 || (documento.Length == 11 && utilitarios.ValidaCPF(documento))))
+            if (!(documento.Length == 14 || utilitarios.ValidaCPF(documento)))
                 MessageBox.Show("CPF/CNPJ inválido!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else if (this.Consulta.RetornaDataSet("SELECT 1 FROM diversos d JOIN empresa_clientes ec ON ec.cliente_id = d.record_id WHERE ec.empresa_id = @p0 AND d.cgc_cic = @p1",
                 Settings.Default.SettingEmpresa, documento).Tables[0].Rows.Count > 0)
