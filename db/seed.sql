@@ -93,19 +93,23 @@ INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, da
     (402, 1, 402, 402, 'CLIENTE BB PADRAO ME', 1, '01/12/2026', '20/01/2027', 250.00, '001', '1234', '12345', '17', '12345670000000402', ''),
     (403, 1, 403, 401, 'CLIENTE BB PROPRIO LTDA', 1, '01/12/2026', '10/02/2027', 90.00, '001', '1234', '12345', '17', '12345670000000403', '');
 
--- Fn_03_00 (boletos and remittance files), ids 300-399, titles 3001-3007: banks 341/033/237 and three accounts of company 1
--- (301 Itaú CNAB400 and 302 Santander CNAB240 issued by the company, 303 Bradesco CNAB400 issued by the bank), parameter 55
+-- Fn_03_00 (boletos and remittance files), ids 300-399, titles 3001-3009: banks 341/033/237 and the accounts of company 1
+-- (301 Itaú CNAB400 and 302 Santander CNAB240 issued by the company, 303 Bradesco CNAB400 issued by the bank, 304-305 a
+-- second Itaú branch 5678 with wallets 109 and 112), parameter 55
 -- whose folders are the relative path "Bancos" (beside the program; the code's own default is C:\Bancos\), clients 301 with
 -- its own interest/fine/discount/protest settings, 302 falling back to the company's row (400), 303 with a protest without
--- days (a restriction), 304 without CEP (a remittance error); e-mail contacts: 301 one, 303 two. Open titles 3001-3007
--- (3003 already sent); sispag 301-305 on the Itaú account (303 in remittance 5, the others not sent) and 306-307 on Santander.
+-- days (a restriction), 304 without CEP (a remittance error); e-mail contacts: 301 one, 303 two. Open titles 3001-3009
+-- (3003 already sent); sispag 301-305 on the Itaú account (303 in remittance 5, the others not sent), 306-307 on Santander,
+-- 308 and 309 on Itaú branch 5678's wallets 109 and 112.
 -- Every bank gets a 1x1 PNG logo, which the screen shows.
 INSERT INTO banco (record_id, banco, nome) VALUES (301, '341', 'BANCO ITAU SA'), (302, '033', 'BANCO SANTANDER'), (303, '237', 'BANCO BRADESCO');
 UPDATE banco SET logotipo = decode('iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==', 'base64') WHERE logotipo IS NULL;
 INSERT INTO empresa_bancos (record_id, empresa_id, emite_boleto, banco, agencia, dac_agencia, conta, dac_conta, carteira, aceite, documento, operacao, especie, instrucoes, seu_numero) VALUES
     (301, 1, false, '341', '1234', '0', '12345', '6', '109', 'N', '', '', '01', 'NAO RECEBER APOS 30 DIAS DO VENCIMENTO', '2'),
     (302, 1, false, '033', '4321', '0', '1234567', '8', '101', 'N', '123456789012345', '', '02', '', '1'),
-    (303, 1, true, '237', '1111', '1', '7654321', '0', '09', 'N', '1234567', '', '01', '', '2');
+    (303, 1, true, '237', '1111', '1', '7654321', '0', '09', 'N', '1234567', '', '01', '', '2'),
+    (304, 1, false, '341', '5678', '9', '56789', '0', '109', 'N', '', '', '01', '', '2'),
+    (305, 1, false, '341', '5678', '9', '56789', '0', '112', 'N', '', '', '01', '', '2');
 INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status, usuario, grupo, tabela) VALUES
     (301, 1, 55, 10, 'Bancos;Bancos;True;Segue em anexo os boletos.;DM;False;False;False;0;341;False;False;0|smtp.exemplo.com.br;boletos@exemplo.com.br;587;True;boletos;senha', true, 4, 1, 2);
 INSERT INTO diversos (record_id, nome, cgc_cic) VALUES
@@ -132,7 +136,9 @@ INSERT INTO titulos (record_id, empresa_id, titulo, pedido, nota, vencimento, va
     (304, 1, 3004, 3004, 34, '12/01/2027', 300.00, false, 'PEDIDO 3004'),
     (305, 1, 3005, 3005, 35, '14/01/2027', 400.00, false, 'PEDIDO 3005'),
     (306, 1, 3006, 3006, 36, '18/01/2027', 600.00, false, 'PEDIDO 3006'),
-    (307, 1, 3007, 3007, 37, '19/01/2027', 700.00, false, 'PEDIDO 3007');
+    (307, 1, 3007, 3007, 37, '19/01/2027', 700.00, false, 'PEDIDO 3007'),
+    (308, 1, 3008, 3008, 38, '21/01/2027', 800.00, false, 'PEDIDO 3008'),
+    (309, 1, 3009, 3009, 39, '22/01/2027', 900.00, false, 'PEDIDO 3009');
 INSERT INTO caixa_movimento (record_id, empresa_id, titulo, pedido, nota, diversos_id, vencimento, data, valor, uso, tipo, parcela) VALUES
     (301, 1, 3001, 3001, 31, 301, '10/01/2027', '01/12/2026 10:00', 1000.00, 1, 6, 1),
     (302, 1, 3002, 3002, 32, 302, '15/01/2027', '01/12/2026 10:00', 500.00, 1, 6, 1),
@@ -140,7 +146,9 @@ INSERT INTO caixa_movimento (record_id, empresa_id, titulo, pedido, nota, divers
     (304, 1, 3004, 3004, 34, 303, '12/01/2027', '01/12/2026 10:00', 300.00, 1, 6, 1),
     (305, 1, 3005, 3005, 35, 304, '14/01/2027', '01/12/2026 10:00', 400.00, 1, 6, 1),
     (306, 1, 3006, 3006, 36, 302, '18/01/2027', '02/12/2026 10:00', 600.00, 1, 6, 1),
-    (307, 1, 3007, 3007, 37, 301, '19/01/2027', '02/12/2026 10:00', 700.00, 1, 6, 1);
+    (307, 1, 3007, 3007, 37, 301, '19/01/2027', '02/12/2026 10:00', 700.00, 1, 6, 1),
+    (308, 1, 3008, 3008, 38, 302, '21/01/2027', '03/12/2026 10:00', 800.00, 1, 6, 1),
+    (309, 1, 3009, 3009, 39, 301, '22/01/2027', '03/12/2026 10:00', 900.00, 1, 6, 1);
 INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, data, vencimento, valor, banco, agencia, conta, carteira, nosso_numero) VALUES
     (301, 1, 3001, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '01/12/2026', '10/01/2027', 1000.00, '341', '1234', '12345', '109', '109/00003001-8'),
     (302, 1, 3002, 302, 'CLIENTE PADRAO DA EMPRESA ME', -1, '01/12/2026', '15/01/2027', 500.00, '341', '1234', '12345', '109', '109/00003002-6'),
@@ -148,7 +156,9 @@ INSERT INTO sispag (record_id, empresa_id, titulo, cliente_id, nome, remessa, da
     (304, 1, 3004, 303, 'CLIENTE SEM DIAS DE PROTESTO LTDA', -1, '01/12/2026', '12/01/2027', 300.00, '341', '1234', '12345', '109', '109/00003004-2'),
     (305, 1, 3005, 304, 'CLIENTE SEM CEP ME', -1, '01/12/2026', '14/01/2027', 400.00, '341', '1234', '12345', '109', '109/00003005-0'),
     (306, 1, 3006, 302, 'CLIENTE PADRAO DA EMPRESA ME', -1, '02/12/2026', '18/01/2027', 600.00, '033', '4321', '1234567', '101', '0000000030068'),
-    (307, 1, 3007, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '02/12/2026', '19/01/2027', 700.00, '033', '4321', '1234567', '101', '0000000030076');
+    (307, 1, 3007, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '02/12/2026', '19/01/2027', 700.00, '033', '4321', '1234567', '101', '0000000030076'),
+    (308, 1, 3008, 302, 'CLIENTE PADRAO DA EMPRESA ME', -1, '03/12/2026', '21/01/2027', 800.00, '341', '5678', '56789', '109', '109/00003008-1'),
+    (309, 1, 3009, 301, 'CLIENTE JUROS PROPRIOS LTDA', -1, '03/12/2026', '22/01/2027', 900.00, '341', '5678', '56789', '112', '112/00003009-9');
 
 -- Fn_19_00 (PDV), ids 500-549: customer 233 is the code's default CONSUMIDOR-99999; customers 501 (credit limit
 -- 1000,00) and 502; salespeople 511-513 (numbers 1-3 with commission %, 513 inactive); units 501-502; products 1001

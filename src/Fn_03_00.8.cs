@@ -73,6 +73,15 @@ namespace financeiro2
                 "FROM diversos d WHERE d.cgc_cic = ANY(@p0)", (object)cnpjs.Replace("'", "").Split(',')).Tables[0];
         }
 
+        /// <summary>After a branch, account or wallet filter the combo shows the row its list stands on (Mono's shows none when two or more rows remain).</summary>
+        private void bsFiltrado_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            BindingSource lista = (BindingSource)sender;
+            ComboBox combo = lista == bsAgencia ? comboAgencias : lista == bsConta ? comboContas : comboCarteira;
+            if (combo.SelectedIndex != lista.Position)
+                combo.SelectedIndex = lista.Position;
+        }
+
         /// <summary>Reads the last remittance number again (item 55), so the next file follows the saved one; a search with boletos allows a remittance.</summary>
         private void BuscaRemessa()
         {

@@ -530,6 +530,9 @@ namespace financeiro2
             this.comboCarteira.Location = new System.Drawing.Point(582, 46);
             this.comboCarteira.Size = new System.Drawing.Size(60, 21);
             this.comboCarteira.Name = "comboCarteira";
+            this.bsAgencia.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bsFiltrado_ListChanged);
+            this.bsConta.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bsFiltrado_ListChanged);
+            this.bsCarteira.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bsFiltrado_ListChanged);
             // 
             // label5
             // 

@@ -15,7 +15,7 @@ namespace tests
 {
     /// <summary>
     /// Fn_03_00 (boletos and remittance files) over the seed's accounts 301 (Itaú 400), 302 (Santander 240) and
-    /// 303 (Bradesco 400, issued by the bank), titles 3001-3007 due in January 2027 and folder "Bancos".
+    /// 303 (Bradesco 400, issued by the bank), titles 3001-3009 due in January 2027 and folder "Bancos".
     /// </summary>
     public class Fn_03Tests : Base, IDisposable
     {
@@ -31,9 +31,9 @@ namespace tests
         public void Dispose()
         {
             Executa("UPDATE empresa_parametro SET campo_valor = 10 WHERE record_id = 301");
-            Executa("UPDATE sispag SET remessa = CASE WHEN record_id = 303 THEN 5 ELSE -1 END WHERE record_id BETWEEN 301 AND 307");
+            Executa("UPDATE sispag SET remessa = CASE WHEN record_id = 303 THEN 5 ELSE -1 END WHERE record_id BETWEEN 301 AND 309");
             Executa("DELETE FROM sispag WHERE banco = '237'");
-            Executa("UPDATE titulos SET sispag = (titulo = 3003) WHERE titulo BETWEEN 3001 AND 3007");
+            Executa("UPDATE titulos SET sispag = (titulo = 3003) WHERE titulo BETWEEN 3001 AND 3009");
             Executa("UPDATE empresa_clientes SET txa_mensal_juro = 1 WHERE record_id = 400");
         }
 
@@ -95,6 +95,21 @@ namespace tests
         }
 
         [Fact]
+        public void AgenciaECarteiraComDuasLinhasMostradasEBuscadas()
+        {
+            // Itaú has branches 1234 and 5678; 5678's account 56789 has wallets 109 and 112.
+            Abre("341");
+            Assert.Equal(new[] { "1234", "12345", "109" }, new[] { "comboAgencias", "comboContas", "comboCarteira" }.Select(c => C<ComboBox>(c).Text));
+            C<ComboBox>("comboAgencias").SelectedIndex = 1;
+            Assert.Equal(new[] { "5678", "56789", "109" }, new[] { "comboAgencias", "comboContas", "comboCarteira" }.Select(c => C<ComboBox>(c).Text));
+
+            var (dialogos, linhas) = GeraRemessa(3008);
+            Assert.Equal(new[] { 3008 }, C<dataset.dts4>("dts4").sispag.AsEnumerable().Select(r => Convert.ToInt32(r["titulo"])));
+            Assert.Empty(dialogos);
+            Assert.True(Directory.Exists(Path.Combine("Bancos", "SISCOB", "REMESSAS", "341 - BANCO ITAU SA", "5678-56789", "109")));
+        }
+
+        [Fact]
         public void SemParametroCriaOPadraoEFecha()
         {
             Executa("DELETE FROM empresa_parametro WHERE record_id = 301");
@@ -119,7 +134,7 @@ namespace tests
             Abre("341");
             Chama("btnLocalizar_Click");
             DataTable titulos = C<dataset.dts4>("dts4").titulos;
-            Assert.Equal(7, titulos.AsEnumerable().Count(r => Convert.ToInt32(r["titulo"]) / 1000 == 3));
+            Assert.Equal(9, titulos.AsEnumerable().Count(r => Convert.ToInt32(r["titulo"]) / 1000 == 3));
             Assert.Equal(titulos.AsEnumerable().Sum(r => Convert.ToDecimal(r["valor"])).ToString("n2"), C<Label>("lblTotal").Text);
             // 3001: the client's own 3% a month on 1000,00, fine 2% and discount 5,00; protest 2 (working days) becomes Itaú's 82.
             DataRow proprio = Linha(titulos, 3001);
@@ -181,7 +196,7 @@ namespace tests
             C<BindingSource>("bsBancos").Position = C<BindingSource>("bsBancos").Find("codigo", "237");
             C<RadioButton>("rbVencimentoRemessa").Checked = true;
             Chama("btnLocalizaBoletos_Click");
-            Assert.Equal(7, sispag.AsEnumerable().Count(r => Convert.ToInt32(r["titulo"]) / 1000 == 3));
+            Assert.Equal(9, sispag.AsEnumerable().Count(r => Convert.ToInt32(r["titulo"]) / 1000 == 3));
             Assert.Equal("06", Linha(sispag, 3001)["instrucao1"]);
         }
 
