@@ -258,7 +258,7 @@ INSERT INTO caixa_movimento (record_id, empresa_id, pedido, uso, tipo, parcela, 
     (201, 1, 204, 1, 8, 1, 1, 102, '01/11/2026', '01/11/2026 09:00', 201, 1);
 INSERT INTO empresa_contratos (record_id, empresa_id, cliente_id, numero, clausula_id, implantacao, observacao, responsavel) VALUES
     (200, 1, 202, 200, 0, '01/12/2026', 'Contrato de Locação Pedido Nº 200', 'LOCACAO PADRAO|31/12/2026|0|201'),
-    (201, 1, 201, 204, 0, '01/11/2026', 'Contrato de Locação Pedido Nº 204', 'LOCACAO PADRAO|30/11/2026|1|201'),
+    (201, 1, 201, 204, 0, '01/11/2026', 'Locação de andaimes - obra Pinheiros', 'LOCACAO PADRAO|30/11/2026|1|201'),
     (202, 1, 203, 203, 3, '01/12/2026', 'Contrato de Serviço Nº 203', '|30/11/2027|0|202');
 INSERT INTO clausuras_contratuais (record_id, empresa_id, tipo_documento, nome_documento, logotipo, descricao) VALUES
     (200, 1, 'CONTRATO', 'LOCACAO PADRAO', true,

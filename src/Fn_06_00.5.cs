@@ -136,7 +136,7 @@ namespace financeiro2
         private void btnNovoServico_Click(object sender, EventArgs e)
         {
             DataRow servico = dtItensServico.NewRow();
-            servico["item"] = dtItensServico.Rows.Count + 1;
+            servico["item"] = dtItensServico.AsEnumerable().Select(r => r.Field<short>("item")).DefaultIfEmpty().Max() + 1;
             servico["valor"] = 0;
             dtItensServico.Rows.Add(servico);
         }

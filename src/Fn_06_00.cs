@@ -309,7 +309,7 @@ namespace financeiro2
                         // Pedido is parsed from the numero column; an empty or non-numeric value
                         // throws here, before any linked order is loaded.
                         Pedido = Convert.ToInt32(txtPedido.Text);
-                        txtDescricao.Text = dts2.empresa_contratos.Rows[0]["observacao"].ToString();
+                        string descricao = dts2.empresa_contratos.Rows[0]["observacao"].ToString();
                         dtEntrada.Value = Convert.ToDateTime(dts2.empresa_contratos.Rows[0]["implantacao"].ToString());
                         // responsavel packs several values separated by '|': template name, end
                         // date, then a status code (0 = in progress, 1 = concluded, 2 = returned).
@@ -317,6 +317,8 @@ namespace financeiro2
                         // the end date and marks the contract concluded.
                         var informacoes = dts2.empresa_contratos.Rows[0]["responsavel"].ToString().Split('|');
                         CarregarPedido(Convert.ToInt32(txtPedido.Text));
+                        // CarregarPedido writes the default description; the saved one is shown.
+                        txtDescricao.Text = descricao;
                         btnVoltarP.Enabled = true;
                         btnAvancarP.Enabled = true;
                         // Fewer than three parts leaves the template, end date, status label and

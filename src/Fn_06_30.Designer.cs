@@ -216,6 +216,7 @@ namespace financeiro2
             this.grid34.texto_maiusculo = true;
             this.grid34.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid34_CellContentClick);
             this.grid34.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid34_DataError);
+            this.grid34.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grid34_CellFormatting);
             // 
             // tipo
             // 

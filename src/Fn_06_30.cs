@@ -327,6 +327,19 @@ namespace financeiro2
 
         }
 
+        /// <summary>The "Descrição" column shows the payment type's name (Mono's combo column shows the number itself).</summary>
+        private void grid34_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (grid34.Columns[e.ColumnIndex] != tipo || e.Value == null)
+                return;
+            DataRow[] linha = TipoPagamento.Select("item = " + e.Value);
+            if (linha.Length > 0)
+            {
+                e.Value = linha[0]["descricao"];
+                e.FormattingApplied = true;
+            }
+        }
+
         private void grid34_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             try

@@ -84,6 +84,7 @@ namespace tests
 
             FechandoDialogos(() => frm.btnLocPedido.PerformClick(), d => Escolhe(d, "pedido", 202));
             Campo<RadioButton>(frm, "rbVendas").Checked = true;
+            Campo<Control>(frm, "txtDescricao").Text = "Locação de geradores - obra Sorocaba";
             Assert.Contains("Dados atualizados com sucesso!", FechandoDialogos(() => Tecla(frm, Keys.F10)));
             Assert.Equal("CT" + numero.ToString("0000"), Sql("SELECT pedido_original FROM pedido WHERE empresa_id = 1 AND uso = 1 AND pedido = 202").Rows[0][0]);
 
@@ -91,6 +92,7 @@ namespace tests
             AbreContrato(frm, numero);
             Assert.True(Campo<RadioButton>(frm, "rbVendas").Checked);
             Assert.Equal("202", frm.txtPedido.Text);
+            Assert.Equal("Locação de geradores - obra Sorocaba", Campo<Control>(frm, "txtDescricao").Text);
 
             Assert.Contains("Contrato finalizado com sucesso! O pedido de vendas 202 foi fechado com sucesso e o estoque foi baixado!", FechandoDialogos(() => Tecla(frm, Keys.F11), Sim));
             Assert.Equal("Concluído", Campo<Label>(frm, "lblSituacao").Text);
@@ -123,6 +125,7 @@ namespace tests
             Assert.Contains("LOCATÁRIO: CONSTRUTORA HORIZONTE LTDA, CPF/CNPJ 12.345.678/0001-95, AVENIDA DAS OBRAS, 1500, JARDIM AMERICA, SAO PAULO/SP, CEP 01430-000", texto);
             Assert.Contains("de 01/11/2026 a 30/11/2026, 29 (Vinte e Nove) dias", texto);
             Assert.Contains("VALOR: R$ 102,00 (Cento e Dois Reais)", texto);
+            Assert.Contains("OBJETO: Locação de andaimes - obra Pinheiros, conforme o pedido", texto);
             Assert.DoesNotContain("#", texto);
             Assert.Equal("11.222.333/0001-81", relatorio.DataDefinition.ParameterFields["cnpj_emitente"].CurrentValues.Cast<CrystalDecisions.Shared.ParameterDiscreteValue>().Single().Value);
         }
@@ -144,22 +147,24 @@ namespace tests
         }
 
         [Fact]
-        public void ContratoDeServicoComDoisItensSalvoEReaberto()
+        public void ContratoDeServicoComItemRemovidoSalvoEReaberto()
         {
             Fn_06_00 frm = (Fn_06_00)Abrir("Fn_06_00");
             Chama(frm, "btnNovoContratoServico_Click", frm, EventArgs.Empty);
             FechandoDialogos(() => Chama(frm, "btnClienteServico_Click", frm, EventArgs.Empty), d => Escolhe(d, "record_id", 201));
             DataTable itens = Campo<DataTable>(frm, "dtItensServico");
-            string[] servicos = { "LOCACAO DE EQUIPAMENTO", "MONTAGEM", "FRETE" };
-            foreach (string servico in servicos)
+            DataGridView grid = Campo<DataGridView>(frm, "gridItensServico");
+            Action<string> novo = servico =>
             {
                 Chama(frm, "btnNovoServico_Click", frm, EventArgs.Empty);
                 itens.Rows[itens.Rows.Count - 1]["descricao"] = servico;
                 itens.Rows[itens.Rows.Count - 1]["valor"] = servico.Length * 10.5;
-            }
-            DataGridView grid = Campo<DataGridView>(frm, "gridItensServico");
-            Chama(frm, "gridItensServico_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["colRemItemServ"].Index, 2));
-            Assert.Equal("315,00", frm.lblTotalServicos.Text);
+            };
+            // Three services, the second removed, then a fourth: numbered after the highest on the list.
+            foreach (string servico in new[] { "LOCACAO DE EQUIPAMENTO", "MONTAGEM", "FRETE" })
+                novo(servico);
+            Chama(frm, "gridItensServico_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["colRemItemServ"].Index, 1));
+            novo("PINTURA");
 
             Assert.Contains("Dados atualizados com sucesso!", FechandoDialogos(() => Chama(frm, "btnSalvarContratoServico_Click", frm, EventArgs.Empty)));
             string numero = frm.txtNumeroContratoServico.Text;
@@ -167,8 +172,9 @@ namespace tests
             frm.txtNumeroContratoServico.Text = numero;
             frm.txtNumeroContratoServico_PreviewKeyDown(frm, new PreviewKeyDownEventArgs(Keys.Return));
             Assert.Equal("CONSTRUTORA HORIZONTE LTDA", frm.txtClienteServico.Text);
-            Assert.Equal(new[] { "LOCACAO DE EQUIPAMENTO", "MONTAGEM" }, itens.AsEnumerable().Select(r => r["descricao"].ToString()));
-            Assert.Equal("315,00", frm.lblTotalServicos.Text);
+            Assert.Equal(new[] { "1 LOCACAO DE EQUIPAMENTO", "3 FRETE", "4 PINTURA" }, itens.AsEnumerable().Select(r => r["item"] + " " + r["descricao"]));
+            Assert.Equal(new[] { 1, 3, 4 }, Sql("SELECT item FROM pedido_item WHERE empresa_id = 1 AND uso = 36 AND pedido = @p0 ORDER BY item", Convert.ToInt32(numero)).AsEnumerable().Select(r => Convert.ToInt32(r[0])));
+            Assert.Equal("357,00", frm.lblTotalServicos.Text);
             Assert.Equal(numero, frm.dtContratosServicos.Rows[0]["pedido"].ToString());
             Assert.True(frm.btnFinanceiroServico.Enabled);
         }
@@ -186,6 +192,7 @@ namespace tests
 
             financeiro = new Fn_06_30 { aux_conta_contrato = 311, desc_conta_contrato = "RECEITA DE CONTRATOS", aux_conta_dinheiro = 111, desc_conta_dinheiro = "CAIXA GERAL" };
             financeiro.Show();
+            Assert.Equal("DINHEIRO", financeiro.grid34.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["tipo"].Value) == 1).Cells["tipo"].FormattedValue);
             financeiro.txtContabil.Text = "112";
             Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "";
             Action<int, string, string> lanca = (tipo, valor, parcelas) => FechandoDialogos(() =>
