@@ -212,7 +212,7 @@ namespace financeiro2
                     // No estoque join here, so the stock-only and final-date options do not affect
                     // CF-e.
                     DataTable dt = sql_.RetornaDataSet(
-                        " SELECT DISTINCT " + desc1 + filtro_cfo_SELECT + filtro_clientes_SELECT + " ni.codigo,ni.produto,ni.ncm, ni.marca, Cast(0 AS double precision) as rank_cliente, " + ordem_x +
+                        " SELECT DISTINCT " + desc1 + filtro_cfo_SELECT + filtro_clientes_SELECT + " ni.codigo,ni.produto,ni.ncm, ni.marca AS marca1, Cast(0 AS double precision) as rank_cliente, " + ordem_x +
                         marca + " SUM (ni.unitario * ni.quantidade) AS unitario,  SUM (ni.quantidade) AS quantidade,CAST(0 AS double precision) AS valor_ipi, CAST(0 AS double precision) AS valor_icms_st, " + desc5 + desc6 +
                         " FROM " + filtro_clientes_FROM + " nota_item ni,nota n  WHERE ni.empresa_id =  " + Empresa_id + " AND n.empresa_id = ni.empresa_id AND n.serie_sat = ni.serie_sat AND ni.nota = n.nota AND ni.uso =22 AND ni.uso = n.uso AND n.status = true " +
                         " AND n.estornada = false " +
@@ -420,7 +420,7 @@ namespace financeiro2
                     string desc5 = " SUM (ni.desconto) AS desconto,";
                     string desc6 = ck_icms.Checked ? " SUM (ni.v_icms) AS v_icms" : "CASE WHEN ni.codigo > '' THEN 0 ELSE 0 END AS v_icms";
                     DataTable dt = sql_.RetornaDataSet(
-                        " SELECT DISTINCT " + desc1 + filtro_cfo_SELECT + filtro_clientes_SELECT + " ni.codigo,ni.produto,ni.ncm, ni.marca, Cast(0 AS double precision) as rank_cliente, " + ordem_x +
+                        " SELECT DISTINCT " + desc1 + filtro_cfo_SELECT + filtro_clientes_SELECT + " ni.codigo,ni.produto,ni.ncm, ni.marca AS marca1, Cast(0 AS double precision) as rank_cliente, " + ordem_x +
                         marca + " SUM (ni.unitario * ni.quantidade) AS unitario,  SUM (ni.quantidade) AS quantidade,CAST(0 AS double precision) AS valor_ipi, CAST(0 AS double precision) AS valor_icms_st, " + desc5 + desc6 +
                         " FROM " + filtro_clientes_FROM + " nota_item ni,nota n  WHERE ni.empresa_id =  " + Empresa_id + " AND n.empresa_id = ni.empresa_id AND n.serie_sat = ni.serie_sat AND ni.nota = n.nota AND ni.uso =21 AND ni.uso = n.uso AND n.status = true " +
                         " AND n.estornada = false " +

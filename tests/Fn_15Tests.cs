@@ -91,15 +91,15 @@ namespace tests
         }
 
         [Fact]
-        public void CFe_e_NFCe_LigamItemANotaPelaSerie()
+        public void CFe_e_NFCe_LigamItemANotaPelaSerieComAMarca()
         {
-            // Os dois CF-e têm o número 111 em séries diferentes: cada item conta uma vez só.
+            // Os dois CF-e têm o número 111 em séries diferentes: cada item conta uma vez só; a marca vai em marca1, como na NF-e.
             ReportDocument cfe = Gerar(Tela("rbCFe"));
-            Assert.Equal("101/1/10 102/2/40", Resumo(Linhas(cfe), "codigo", "quantidade", "unitario"));
+            Assert.Equal("101/1/10/MARCA X 102/2/40/MARCA Y", Resumo(Linhas(cfe), "codigo", "quantidade", "unitario", "marca1"));
 
             ReportDocument nfce = Gerar(Tela("rbNfce"));
             Assert.IsType<Fn_15_01>(nfce);
-            Assert.Equal("102/3/60", Resumo(Linhas(nfce), "codigo", "quantidade", "unitario"));
+            Assert.Equal("102/3/60/MARCA Y", Resumo(Linhas(nfce), "codigo", "quantidade", "unitario", "marca1"));
         }
 
         [Fact]
