@@ -48,6 +48,8 @@ namespace padrao
             this.Consulta.RetornaUpdate("WITH d AS (INSERT INTO diversos (nome, cgc_cic) VALUES (@p0, @p1) RETURNING record_id) " +
                 "INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro) SELECT @p2, record_id, 1 FROM d",
                 this.txtNome.Text.Trim().ToUpper(), this.txtCgcCic.Text, Settings.Default.SettingEmpresa);
+            // Saved: the focus leaving the document box as the form closes doesn't check it again.
+            this.txtCgcCic.Validating -= new CancelEventHandler(this.txtCgcCic_Validating);
             MessageBox.Show("Cliente cadastrado com sucesso!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Close();
         }

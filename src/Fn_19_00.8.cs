@@ -405,8 +405,10 @@ namespace financeiro2
                         if (drs.Length > 0)
                         {
                             dtItens.Rows[i]["unitario"] = drs[0]["valor"];
+                            dtItens.Rows[i]["total"] = Convert.ToDouble(dtItens.Rows[i]["quantidade"]) * Convert.ToDouble(drs[0]["valor"]);
                         }
                     }
+                    SomaProdutos();
                 
                 }
         }

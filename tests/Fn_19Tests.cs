@@ -160,7 +160,7 @@ namespace tests
             Assert.Same(Ge_00_00.mestre, cadastro.MdiParent);
             Assert.True(cadastro.tbrSalvarDados.Enabled);
             Campo<TextBox>(cadastro, "txtNome").Text = "Paulo Novo";
-            Assert.Contains("Cliente cadastrado com sucesso!", FechandoDialogos(() => cadastro.tbrSalvarDados.PerformClick()));
+            Assert.Equal(new List<string> { "Cliente cadastrado com sucesso!" }, FechandoDialogos(() => cadastro.tbrSalvarDados.PerformClick()));
             Assert.Equal("PAULO NOVO-32165498791", Campo<DataTable>(pdv, "dtClientes").Select("cgc_cic = '32165498791'")[0]["nome"]);
             Assert.Equal(1L, Valor("SELECT count(*) FROM empresa_clientes ec JOIN diversos d ON d.record_id = ec.cliente_id WHERE ec.empresa_id = 1 AND d.cgc_cic = '32165498791'"));
 
@@ -240,15 +240,20 @@ namespace tests
         [Fact]
         public void J7_TabelaDePrecoPorAtalhoEAlteracaoDosItens()
         {
-            Item("1001");
+            Item("1001", "2");
+            Item("2001");
             object[] tecla = { new Message(), Keys.Control | Keys.D2 };
             Assert.True((bool)Chama(pdv, "ProcessCmdKey", tecla));
             Assert.Equal("2", pdv.CB_tabela.Text);
             Item("1002");
-            Assert.Equal(7.9, pdv.dtItens.Rows[1]["unitario"]);
+            Assert.Equal(7.9, pdv.dtItens.Rows[2]["unitario"]);
+            Assert.Equal("R$ 99,60", pdv.lbl_total_vendas.Text);
 
-            FechandoDialogos(() => Chama(pdv, "btnAlteraTab_Click", pdv, EventArgs.Empty), Sim);
-            Assert.Equal(24.5, pdv.dtItens.Rows[0]["unitario"]);
+            // Ctrl+T: each item at table 2, its line total and the sale summed again.
+            FechandoDialogos(() => Assert.True((bool)Chama(pdv, "ProcessCmdKey", new object[] { new Message(), Keys.Control | Keys.T })), Sim);
+            Assert.Equal(new[] { "24,5:49", "37,9:37,9", "7,9:7,9" }, pdv.dtItens.AsEnumerable().Select(r => r["unitario"] + ":" + r["total"]));
+            Assert.Equal("R$ 94,80", pdv.lbl_total_vendas.Text);
+            Assert.Equal("R$ 94,80", pdv.lbl_liquido.Text);
         }
 
         [Fact]
@@ -309,6 +314,28 @@ namespace tests
             Chama(pdv, "txtEntrega_Validating", pdv, new CancelEventArgs());
             Assert.Equal(new[] { 3.33, 3.33, 3.34 }, pdv.dtItens.AsEnumerable().Select(r => (double)r["frete"]));
             Assert.Equal("R$ 157,85", pdv.lbl_liquido.Text);
+        }
+
+        [Fact]
+        public void J16_ComprovanteDaVendaComTaxaDeEntregaFechaOTotal()
+        {
+            Item("1001", "2");
+            pdv.txtEntrega.Text = "7,00";
+            Chama(pdv, "txtEntrega_Validating", pdv, new CancelEventArgs());
+            Paga(1, "58,80");
+            Assert.Empty(FecharVenda());
+            pdv.txt_loc_pedido.Text = Valor("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = 1 AND item = 5").ToString();
+            pdv.txt_loc_pedido_PreviewKeyDown(pdv, new PreviewKeyDownEventArgs(Keys.Tab));
+            Application.DoEvents();
+
+            // Parameter 68: the non-fiscal printer. Items 51,80 + delivery 7,00 = 58,80.
+            System.IO.File.Delete(Mestre.Properties.Settings.Default.SettingImpressora);
+            typeof(Fn_19_00).GetField("imprimir_imp_nao_fiscal", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pdv, true);
+            Assert.Empty(FechandoDialogos(() => Chama(pdv, "btnImprimir_Click", pdv, EventArgs.Empty)));
+            string[] cupom = System.IO.File.ReadAllLines(Mestre.Properties.Settings.Default.SettingImpressora, System.Text.Encoding.GetEncoding(850));
+            Assert.Contains("TOTAL ITENS                                51,80", cupom);
+            Assert.Contains("ENTREGA                                     7,00", cupom);
+            Assert.Contains("TOTAL                                      58,80", cupom);
         }
 
         [Fact]

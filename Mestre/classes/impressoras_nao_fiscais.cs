@@ -29,7 +29,7 @@ namespace Mestre.classes
             sb.AppendLine(Corta("VENDEDOR: " + dr["vendedor"]));
             sb.AppendLine(traco);
 
-            decimal total_itens = 0, desconto = 0, acrescimo = 0;
+            decimal total_itens = 0, desconto = 0, acrescimo = 0, frete = 0;
             foreach (DataRow item in ds.Tables[1].Rows)
             {
                 sb.AppendLine(Corta(item["item"] + " " + item["codigo"] + " " + item["produto"]));
@@ -38,11 +38,13 @@ namespace Mestre.classes
                 total_itens += Math.Round(Convert.ToDecimal(item["total"]), 2);
                 desconto += Convert.ToDecimal(item["desconto"]);
                 acrescimo += Convert.ToDecimal(item["outras_despesas"]);
+                frete += Convert.ToDecimal(item["frete"]);
             }
             sb.AppendLine(traco);
             sb.AppendLine(Linha("TOTAL ITENS", total_itens.ToString("n2")));
             sb.AppendLine(Linha("DESCONTO", desconto.ToString("n2")));
             sb.AppendLine(Linha("ACRESCIMO", acrescimo.ToString("n2")));
+            sb.AppendLine(Linha("ENTREGA", frete.ToString("n2")));
             sb.AppendLine(Linha("TOTAL", Convert.ToDecimal(dr["total_pedido"]).ToString("n2")));
             sb.AppendLine(traco);
             foreach (DataRow pagamento in ds.Tables[2].Rows)
