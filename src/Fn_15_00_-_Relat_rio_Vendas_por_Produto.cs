@@ -101,6 +101,11 @@ namespace financeiro2
                     marca = " CASE WHEN ni.codigo > '' then '' ELSE '' END AS marca,";
                 }
 
+                // Grouping by NCM reads the stock row's code (e.cf_codigo), so the CF-e and NFC-e
+                // queries then join estoque as the NF-e query always does.
+                string estoque_FROM = rb_agrupa_ncm.Checked ? "estoque e," : "";
+                string estoque_WHERE = rb_agrupa_ncm.Checked ? " AND ni.empresa_id = e.empresa_id AND ni.codigo = e.codigo AND e.situacao = true " : "";
+
                 if (rb_nfe.Checked)
                 {
                     // CFOP filters apply only to fiscal notes, so this runs only in the NF-e, CF-e
@@ -209,13 +214,13 @@ namespace financeiro2
                     string desc1 = "";
                     string desc5 = " SUM (ni.desconto) AS desconto,";
                     string desc6 = ck_icms.Checked ? " SUM (ni.v_icms) AS v_icms" : "CASE WHEN ni.codigo > '' THEN 0 ELSE 0 END AS v_icms";
-                    // No estoque join here, so the stock-only and final-date options do not affect
-                    // CF-e.
+                    // Estoque is joined only when grouping by NCM, and the stock-only and final-date
+                    // options do not affect CF-e.
                     DataTable dt = sql_.RetornaDataSet(
                         " SELECT DISTINCT " + desc1 + filtro_cfo_SELECT + filtro_clientes_SELECT + " ni.codigo,ni.produto,ni.ncm, ni.marca AS marca1, Cast(0 AS double precision) as rank_cliente, " + ordem_x +
                         marca + " SUM (ni.unitario * ni.quantidade) AS unitario,  SUM (ni.quantidade) AS quantidade,CAST(0 AS double precision) AS valor_ipi, CAST(0 AS double precision) AS valor_icms_st, " + desc5 + desc6 +
-                        " FROM " + filtro_clientes_FROM + " nota_item ni,nota n  WHERE ni.empresa_id =  " + Empresa_id + " AND n.empresa_id = ni.empresa_id AND n.serie_sat = ni.serie_sat AND ni.nota = n.nota AND ni.uso =22 AND ni.uso = n.uso AND n.status = true " +
-                        " AND n.estornada = false " +
+                        " FROM " + filtro_clientes_FROM + estoque_FROM + " nota_item ni,nota n  WHERE ni.empresa_id =  " + Empresa_id + " AND n.empresa_id = ni.empresa_id AND n.serie_sat = ni.serie_sat AND ni.nota = n.nota AND ni.uso =22 AND ni.uso = n.uso AND n.status = true " +
+                        " AND n.estornada = false " + estoque_WHERE +
                         filtro_data + filtro_clientes_WHERE + filtro_produtos + filtro_cfo +
                         " GROUP BY " + filtro_cfo_Group_BY + filtro_clientes_GROUP_BY + ordem_x +
                         "ni.codigo,ni.produto,ni.ncm, ni.marca " +
@@ -422,8 +427,8 @@ namespace financeiro2
                     DataTable dt = sql_.RetornaDataSet(
                         " SELECT DISTINCT " + desc1 + filtro_cfo_SELECT + filtro_clientes_SELECT + " ni.codigo,ni.produto,ni.ncm, ni.marca AS marca1, Cast(0 AS double precision) as rank_cliente, " + ordem_x +
                         marca + " SUM (ni.unitario * ni.quantidade) AS unitario,  SUM (ni.quantidade) AS quantidade,CAST(0 AS double precision) AS valor_ipi, CAST(0 AS double precision) AS valor_icms_st, " + desc5 + desc6 +
-                        " FROM " + filtro_clientes_FROM + " nota_item ni,nota n  WHERE ni.empresa_id =  " + Empresa_id + " AND n.empresa_id = ni.empresa_id AND n.serie_sat = ni.serie_sat AND ni.nota = n.nota AND ni.uso =21 AND ni.uso = n.uso AND n.status = true " +
-                        " AND n.estornada = false " +
+                        " FROM " + filtro_clientes_FROM + estoque_FROM + " nota_item ni,nota n  WHERE ni.empresa_id =  " + Empresa_id + " AND n.empresa_id = ni.empresa_id AND n.serie_sat = ni.serie_sat AND ni.nota = n.nota AND ni.uso =21 AND ni.uso = n.uso AND n.status = true " +
+                        " AND n.estornada = false " + estoque_WHERE +
                         filtro_data + filtro_clientes_WHERE + filtro_produtos + filtro_cfo +
                         " GROUP BY " + filtro_cfo_Group_BY + filtro_clientes_GROUP_BY + ordem_x +
                         "ni.codigo,ni.produto,ni.ncm, ni.marca " +

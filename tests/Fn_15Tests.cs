@@ -91,7 +91,7 @@ namespace tests
         }
 
         [Fact]
-        public void CFe_e_NFCe_LigamItemANotaPelaSerieComAMarca()
+        public void CFe_e_NFCe_LigamItemANotaPelaSerieComAMarcaEAgrupamPorNcm()
         {
             // Os dois CF-e têm o número 111 em séries diferentes: cada item conta uma vez só; a marca vai em marca1, como na NF-e.
             ReportDocument cfe = Gerar(Tela("rbCFe"));
@@ -100,6 +100,13 @@ namespace tests
             ReportDocument nfce = Gerar(Tela("rbNfce"));
             Assert.IsType<Fn_15_01>(nfce);
             Assert.Equal("102/3/60/MARCA Y", Resumo(Linhas(nfce), "codigo", "quantidade", "unitario", "marca1"));
+
+            // Agrupados por NCM, cada produto vem sob o NCM do seu estoque, com os mesmos totais.
+            Form tela = Tela("rbCFe");
+            Marcar(tela, "rb_agrupa_ncm");
+            Assert.Equal("84713012/101/1/10 85176255/102/2/40", Resumo(Linhas(Gerar(tela)), "marca", "codigo", "quantidade", "unitario"));
+            Marcar(tela, "rbNfce");
+            Assert.Equal("85176255/102/3/60", Resumo(Linhas(Gerar(tela)), "marca", "codigo", "quantidade", "unitario"));
         }
 
         [Fact]
