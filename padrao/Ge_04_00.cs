@@ -13,6 +13,9 @@ namespace padrao
     public class Ge_04_00 : Form
     {
         comandos_sql Consulta = new comandos_sql();
+        // The document last checked: a message box taking the focus, or the window closing, raises
+        // Validating again with the same document, and it is not checked (nor its message shown) twice.
+        string documentoVerificado;
 
         public Ge_04_00()
         {
@@ -22,6 +25,9 @@ namespace padrao
         public void txtCgcCic_Validating(object sender, CancelEventArgs e)
         {
             string documento = utilitarios.RetornaNumeros(this.txtCgcCic.Text);
+            if (documento == this.documentoVerificado)
+                return;
+            this.documentoVerificado = documento;
             this.tbrSalvarDados.Enabled = false;
             if (documento.Length == 0)
                 return;
@@ -48,8 +54,6 @@ namespace padrao
             this.Consulta.RetornaUpdate("WITH d AS (INSERT INTO diversos (nome, cgc_cic) VALUES (@p0, @p1) RETURNING record_id) " +
                 "INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro) SELECT @p2, record_id, 1 FROM d",
                 this.txtNome.Text.Trim().ToUpper(), this.txtCgcCic.Text, Settings.Default.SettingEmpresa);
-            // Saved: the focus leaving the document box as the form closes doesn't check it again.
-            this.txtCgcCic.Validating -= new CancelEventHandler(this.txtCgcCic_Validating);
             MessageBox.Show("Cliente cadastrado com sucesso!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Close();
         }

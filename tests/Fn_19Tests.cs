@@ -164,13 +164,15 @@ namespace tests
             Assert.Equal("PAULO NOVO-32165498791", Campo<DataTable>(pdv, "dtClientes").Select("cgc_cic = '32165498791'")[0]["nome"]);
             Assert.Equal(1L, Valor("SELECT count(*) FROM empresa_clientes ec JOIN diversos d ON d.record_id = ec.cliente_id WHERE ec.empresa_id = 1 AND d.cgc_cic = '32165498791'"));
 
-            // A wrong CPF or one already registered leaves saving off.
-            cadastro = new Ge_04_00();
+            // A wrong CPF or one already registered leaves saving off: its message shows once, and not again on closing.
             foreach (string documento in new[] { "32165498790", "52998224725" })
             {
-                cadastro.txtCgcCic.Text = documento;
-                Assert.Single(FechandoDialogos(() => cadastro.txtCgcCic_Validating(cadastro.txtCgcCic, new CancelEventArgs())));
+                pdv.txt_CNPJ_cliente.Text = documento;
+                List<string> mensagens = FechandoDialogos(() => Chama(pdv, "btn_add_cliente_Click", pdv, EventArgs.Empty));
+                cadastro = Application.OpenForms.OfType<Ge_04_00>().Last();
                 Assert.False(cadastro.tbrSalvarDados.Enabled);
+                mensagens.AddRange(FechandoDialogos(() => cadastro.Close()));
+                Assert.Single(mensagens);
             }
         }
 
