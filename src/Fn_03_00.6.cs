@@ -999,7 +999,7 @@ namespace financeiro2
                             {
                                 if (dtRemessas.Rows[j]["seu_numero"] != null)
                                 {
-                                    if (!String.IsNullOrEmpty(dtRemessas.Rows[j]["seu_numero"].ToString()))
+                                    if (!String.IsNullOrEmpty(dtRemessas.Rows[j]["seu_numero"].ToString()) && dtRemessas.Rows[j]["seu_numero"].ToString().All(char.IsDigit))
                                     {
                                         // The filter compares titulo to the bill number as a bare
                                         // numeric literal, so it has to be digits only. Only the
