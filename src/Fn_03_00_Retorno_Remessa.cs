@@ -32,8 +32,8 @@ namespace financeiro2
 
             if (rbEmissaoRemessa.Checked) b_txt_datacoluna = " AND s.data BETWEEN '" + dtRemInicio.Value.Date + "' AND '" + dtRemFim.Value.Date.AddDays(1).AddSeconds(-1) + "'";
             else if (rbVencimentoRemessa.Checked) b_txt_datacoluna = " AND s.vencimento BETWEEN '" + dtRemInicio.Value.Date + "' AND '" + dtRemFim.Value.Date.AddDays(1).AddSeconds(-1) + "'";
-            else if (rbBolPorPed.Checked) b_pedido = " AND t.pedido = " + new string(txtPedidoPesqBoleto.Text.Where(char.IsDigit).ToArray());
-            else if (rbBolPorNota.Checked) b_pedido = " AND t.nota = " + new string(txtPedidoPesqBoleto.Text.Where(char.IsDigit).ToArray());
+            else if (rbBolPorPed.Checked) b_pedido = " AND t.pedido = " + DigitosOuNulo(txtPedidoPesqBoleto.Text);
+            else if (rbBolPorNota.Checked) b_pedido = " AND t.nota = " + DigitosOuNulo(txtPedidoPesqBoleto.Text);
            
 
             lblQtdBoletos.Text = "";
@@ -268,10 +268,9 @@ namespace financeiro2
 
 
 
-                    // The fine fields redespacho and iss are only taken from the company default
-                    // when codigo_desconto is empty, not when the fine fields themselves are
-                    // empty; carrier rows still overwrite them below.
-                    if (string.IsNullOrEmpty(dts4.sispag.Rows[i]["codigo_desconto"].ToString()))
+                    // The fine fields redespacho and iss are taken from the company default
+                    // when redespacho is empty; carrier rows still overwrite them below.
+                    if (string.IsNullOrEmpty(dts4.sispag.Rows[i]["redespacho"].ToString()))
                     {
                         dts4.sispag.Rows[i]["redespacho"] = linha[0]["redespacho"].ToString();
                         dts4.sispag.Rows[i]["iss"] = linha[0]["iss"].ToString();
@@ -291,7 +290,7 @@ namespace financeiro2
 
                     // Fine type 2 is rounded to two decimals for banks 104 (layout 2 only), 237
                     // and 033; for 001 and the rest the choice between percentage and fixed value
-                    // follows Cod_multa.
+                    // follows this slip's own fine code.
                     if (dts4.sispag.Rows[i]["redespacho"].ToString() == "2")
                     {
                         if (configuracoes_banco.Banco_selecionado == "104" && configuracoes_banco.LayoutArquivo == 2)
@@ -302,19 +301,17 @@ namespace financeiro2
                             dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
                         else if (configuracoes_banco.Banco_selecionado == "001")
                         {
-                            // Cod_multa here still holds the value set from the previous slip,
-                            // since it is only updated after this block; on the first slip it
-                            // holds whatever the new object starts with.
-                            if (cs_fn_cliente.Cod_multa == "1")
+                            // The choice uses this slip's own fine code.
+                            if (dts4.sispag.Rows[i]["redespacho"].ToString() == "1")
                                 dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["valor"]) * (Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]) / 100), 2);
-                            else if (cs_fn_cliente.Cod_multa == "2")
+                            else if (dts4.sispag.Rows[i]["redespacho"].ToString() == "2")
                                 dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
                         }
                         else
                         {
-                            if (cs_fn_cliente.Cod_multa == "1")
+                            if (dts4.sispag.Rows[i]["redespacho"].ToString() == "1")
                                 dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["valor"]) * (Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]) / 100), 2);
-                            else if (cs_fn_cliente.Cod_multa == "2")
+                            else if (dts4.sispag.Rows[i]["redespacho"].ToString() == "2")
                                 dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
                         }
                     }
@@ -439,9 +436,8 @@ namespace financeiro2
 
                         if (dts4.sispag.Rows[i]["codigo_protesto"].ToString() != "3")
                         {
-                            // A blank day count makes this conversion throw; rows reach it with
-                            // whatever value the precedence steps left.
-                            if (Convert.ToInt16(dts4.sispag.Rows[i]["nro_dias_protesto"]) < 6)
+                            // A blank day count is taken as 0 days.
+                            if ((string.IsNullOrEmpty(dts4.sispag.Rows[i]["nro_dias_protesto"].ToString()) ? 0 : Convert.ToInt16(dts4.sispag.Rows[i]["nro_dias_protesto"])) < 6)
                                 dts4.sispag.Rows[i]["codigo_protesto"] = 2;
                             else
                                 dts4.sispag.Rows[i]["codigo_protesto"] = 1;
@@ -472,15 +468,13 @@ namespace financeiro2
                     
                     DataRow[] linha_baixa = dts2.empresa_clientes.Select("empresa_id = " + Empresa.ToString());
 
-                    // Write-off settings fall back to the company only when the row's code is
-                    // exactly "0"; a blank code keeps its blank value unless a carrier row
-                    // overrides it.
-                    if (dts4.sispag.Rows[i]["cod_dias_baixa"].ToString() == "0")
+                    // Write-off settings fall back to the company when the row's code is "0"
+                    // or blank, unless a carrier row overrides it.
+                    if (dts4.sispag.Rows[i]["cod_dias_baixa"].ToString() == "0" || string.IsNullOrEmpty(dts4.sispag.Rows[i]["cod_dias_baixa"].ToString()))
                     {
                         cs_fn_cliente.cod_baixa = linha_baixa[0]["cod_dias_baixa"].ToString();
-                        // The checked write-off values are only filled on that fallback path;
-                        // otherwise cs_fn_cliente keeps the values from an earlier slip.
-                        cs_fn_cliente.dias_baixa = Convert.ToInt32(linha_baixa[0]["dias_baixa"].ToString());
+                        // The checked write-off values are set again after the carrier rows below.
+                        cs_fn_cliente.dias_baixa = string.IsNullOrEmpty(linha_baixa[0]["dias_baixa"].ToString()) ? 0 : Convert.ToInt32(linha_baixa[0]["dias_baixa"].ToString());
                         dts4.sispag.Rows[i]["cod_dias_baixa"] = linha_baixa[0]["cod_dias_baixa"];
                         dts4.sispag.Rows[i]["dias_baixa"] = !string.IsNullOrEmpty(linha_baixa[0]["dias_baixa"].ToString()) ? linha_baixa[0]["dias_baixa"].ToString() : "0";
                     }
@@ -495,6 +489,8 @@ namespace financeiro2
                         dts4.sispag.Rows[i]["cod_dias_baixa"] = linha7[0]["cod_dias_baixa"];
                         dts4.sispag.Rows[i]["dias_baixa"] = linha7[0]["dias_baixa"];
                     }
+                    cs_fn_cliente.cod_baixa = dts4.sispag.Rows[i]["cod_dias_baixa"].ToString();
+                    cs_fn_cliente.dias_baixa = string.IsNullOrEmpty(dts4.sispag.Rows[i]["dias_baixa"].ToString()) ? 0 : Convert.ToInt32(dts4.sispag.Rows[i]["dias_baixa"]);
                 }
                 else
                 {
@@ -524,6 +520,12 @@ namespace financeiro2
             BuscaRemessa();
 
             ColorirGridRemessa();
+        }
+
+        private static string DigitosOuNulo(string texto)
+        {
+            string digitos = new string(texto.Where(char.IsDigit).ToArray());
+            return digitos.Length > 0 ? digitos : "NULL";
         }
     }
 }
