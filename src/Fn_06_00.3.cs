@@ -389,7 +389,7 @@ namespace financeiro2
                 DataTable dtCodigo = Consulta.RetornaDataSet(@"SELECT pc.cliente_id, pc.codigo_fornecedor, pc.codigo as codigo_original,  e.*, u.abreviado  FROM produtos_clientes pc, estoque e, unidade u   WHERE e.codigo = pc.codigo_fornecedor AND e.empresa_id = pc.empresa_id  AND e.empresa_id = " + Empresa.ToString() + " AND pc.cliente_id = " + Empresa.ToString() + " AND u.record_id = e.medida_saida AND pc.codigo in (" + String.Join(",", listaCodigo) + ") ").Tables[0];
                 // Every code must match exactly one product. A missing link or a code with several
                 // matches gives a count mismatch, and the method stops before anything is written.
-                if (dtCodigo.Rows.Count != listaCodigo.Count)
+                if (dtCodigo.Rows.Count != listaCodigo.Distinct().Count())
                     throw new Exception("Existem produtos não associados! Favor associar os produtos!");
              
                 dts4.pedidoDataTable pedidoDataTable = new dts4.pedidoDataTable();
