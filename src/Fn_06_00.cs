@@ -283,9 +283,10 @@ namespace financeiro2
             {
                 if (txtNumero.Text.Trim().Length > 0)
                 {
-                    // Convert.ToInt32 throws on non-numeric text such as letters or spaces in the
-                    // middle, and this handler does not catch it.
-                    int nrc = Convert.ToInt32(txtNumero.Text.Trim());
+                    // Non-numeric text such as letters or spaces in the middle is ignored and
+                    // nothing is loaded.
+                    int nrc;
+                    if (!int.TryParse(txtNumero.Text.Trim(), out nrc)) return;
                     Numero_Contrato = nrc;
                     Mestre.classes.comandos_sql comando = new Mestre.classes.comandos_sql();
                     // Novo() clears txtNumero and Numero_Contrato, so both are restored right
@@ -454,10 +455,11 @@ namespace financeiro2
 
         /// <summary>
         /// Loads the items of the linked order in the clicked row. CurrentRow is null when the grid
-        /// is empty, and this method does not check for it.
+        /// is empty, and this method then returns without loading anything.
         /// </summary>
         private void gridPedidos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (gridPedidos.CurrentRow == null) return;
             Mestre.classes.comandos_sql comando = new Mestre.classes.comandos_sql();
             dtsPedidos.pedido_item.Rows.Clear();
             dtsPedidos.pedido_item.Merge(comando.RetornaDataSet("SELECT * FROM pedido_item WHERE pedido = " + gridPedidos.CurrentRow.Cells["colPedidoVinc"].Value.ToString()
@@ -512,6 +514,10 @@ namespace financeiro2
             btnAvancarP.Enabled = false;
             btnVoltarP.Enabled = false;
             btnPedidoDevolucao.Enabled = false;
+            btnSalvarContrato.Enabled = false;
+            btnFinalizarContrato.Enabled = false;
+            btnPedidoFatura.Enabled = false;
+            btnImprimir.Enabled = false;
             Pedido = 0;
             dtEntrada.Enabled = true;
             dtFinal.Enabled = true;

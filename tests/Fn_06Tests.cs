@@ -67,6 +67,9 @@ namespace tests
             Tecla(frm, Keys.Alt | Keys.Left);
             Assert.Equal("201", frm.txtNumero.Text);
             Assert.Equal("Concluído", Campo<Label>(frm, "lblSituacao").Text);
+            // A new contract doesn't keep the concluded one's invoice and print buttons.
+            Tecla(frm, Keys.F1);
+            Assert.False(Campo<Button>(frm, "btnPedidoFatura").Enabled || Campo<Button>(frm, "btnImprimir").Enabled);
 
             Assert.Equal(new[] { "Nº de contrato não localizado!" }, FechandoDialogos(() => AbreContrato(frm, 9999)));
             Assert.Equal("", frm.txtNumero.Text);
