@@ -90,7 +90,7 @@ namespace financeiro2 {
                 filtro_clientes_WHERE = rb_agrupa_cliente.Checked ? " AND n.cliente_id = d.record_id " : "";
             }
 
-            if (rb_agrupa_cfop.Checked)
+            if (rb_agrupa_cfop.Checked && !rb_por_cliente.Checked)
             {
                 order_cliente = rb_agrupa_cliente.Checked ? "d.nome," : "";
                 filtro_clientes_SELECT = rb_agrupa_cliente.Checked ? "d.nome AS marca,d.cgc_cic,d.nome ," : "";
@@ -104,7 +104,7 @@ namespace financeiro2 {
                 filtro_clientes_SELECT = rb_agrupa_ncm.Checked ? "e.cf_codigo AS marca,d.cgc_cic,d.nome ," : "";
                 filtro_clientes_GROUP_BY = rb_agrupa_ncm.Checked ? "e.cf_codigo, d.nome, d.cgc_cic," : "";
                 filtro_clientes_FROM = rb_agrupa_ncm.Checked ? "diversos d," : "";
-                filtro_clientes_WHERE = rb_agrupa_ncm.Checked ? " AND n.cliente_id = d.record_id " : "";
+                filtro_clientes_WHERE = rb_agrupa_ncm.Checked ? (rb_por_cliente.Checked ? filtro_clientes_WHERE : " AND n.cliente_id = d.record_id ") : "";
             }
 
         }

@@ -139,6 +139,10 @@ namespace tests
             Marcar(tela, "rb_por_cliente");
             clientes.Rows.Add(110, "CLIENTE ALFA LTDA", "11111111000191");
             Assert.Equal("CLIENTE ALFA LTDA/101/2 CLIENTE ALFA LTDA/102/1", Resumo(Linhas(Gerar(tela)), "nome", "codigo", "quantidade"));
+            // Agrupado por CFOP, a lista de clientes continua filtrando.
+            Marcar(tela, "rb_agrupa_cfop");
+            Assert.Equal("CLIENTE ALFA LTDA/101/2 CLIENTE ALFA LTDA/102/1", Resumo(Linhas(Gerar(tela)), "nome", "codigo", "quantidade"));
+            Marcar(tela, "rb_nao_agrupa");
 
             clientes.Clear();
             Chamar(tela, "btn_produtos_Click");
