@@ -288,7 +288,7 @@ namespace financeiro2
                             " AND n.estornada = false " +
                             filtro_data + filtro_clientes_WHERE + filtro_produtos +
                             " GROUP BY " + ordem_x + filtro_clientes_GROUP_BY +
-                            " ni.codigo,ni.produto,ni.ncm,n.nota_paulista " +
+                            " ni.codigo,ni.produto,ni.ncm " +
                             " ORDER BY " + Order_BY_combo + order_cliente + "ni.produto").Tables[0];
                     }
                     // The order status combo picks which orders are counted. For any other index
@@ -349,20 +349,17 @@ namespace financeiro2
                                 if (!codigos.Contains("'" + dt1.Rows[i]["codigo"].ToString().Replace("'", "''") + "'")) codigos.Add("'" + dt1.Rows[i]["codigo"].ToString().Replace("'", "''") + "'");
 
                             // With no sales there is nothing to exclude, and NOT IN () would be
-                            // invalid SQL. In that case dt is left as it is, and since it is
-                            // already empty, no report opens.
-                            if (codigos.Count > 0)
-                            {
-                                // Only the rows are cleared, so the column schema is kept and the
-                                // merged rows line up with it.
-                                dt.Rows.Clear();
+                            // invalid SQL. In that case the NOT IN clause is left out and every
+                            // active product is listed.
+                            // Only the rows are cleared, so the column schema is kept and the
+                            // merged rows line up with it.
+                            dt.Rows.Clear();
 
-                                // The columns are aliased to the sold-items schema so Merge maps
-                                // them to the same report fields.
-                                dt.Merge(sql_.RetornaDataSet("SELECT ni.codigo, ni.nome as produto, ni.marca as marca1, CAST(0 AS double precision) as rank_cliente, '' AS marca, CAST(0 AS double precision) as unitario, CAST(0 AS double precision) as quantidade, ni.quantidade as estoque, ev.valor as val_unit " +
-                                    " FROM estoque ni, estoque_venda ev WHERE  ni.codigo = ev.codigo AND ni.empresa_id  = ev.empresa_id AND ev.tabela IN(" + Tabelas + ") AND ni.situacao = true AND ni.codigo not in (" + string.Join(",", codigos) + ")" +
-                                    " AND ni.empresa_id  = " + Empresa_id + " ORDER BY " + Order_BY_combo + " ni.nome").Tables[0], true, MissingSchemaAction.Add);
-                            }
+                            // The columns are aliased to the sold-items schema so Merge maps
+                            // them to the same report fields.
+                            dt.Merge(sql_.RetornaDataSet("SELECT ni.codigo, ni.nome as produto, ni.marca as marca1, CAST(0 AS double precision) as rank_cliente, '' AS marca, CAST(0 AS double precision) as unitario, CAST(0 AS double precision) as quantidade, ni.quantidade as estoque, ev.valor as val_unit " +
+                                " FROM estoque ni, estoque_venda ev WHERE  ni.codigo = ev.codigo AND ni.empresa_id  = ev.empresa_id AND ev.tabela IN(" + Tabelas + ") AND ni.situacao = true" + (codigos.Count > 0 ? " AND ni.codigo not in (" + string.Join(",", codigos) + ")" : "") +
+                                " AND ni.empresa_id  = " + Empresa_id + " ORDER BY " + Order_BY_combo + " ni.nome").Tables[0], true, MissingSchemaAction.Add);
                         }
                     }
                     if (dt.Rows.Count > 0)

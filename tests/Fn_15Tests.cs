@@ -206,6 +206,10 @@ namespace tests
 
             Assert.Empty(linhas.Select("codigo = '101'"));
             Assert.Equal("102/0/5/20 103/0/0/30", Resumo(linhas.Select("codigo IN ('102', '103')").CopyToDataTable(), "codigo", "quantidade", "estoque", "val_unit"));
+
+            // Num mês sem vendas, todos os produtos ativos saem.
+            C<DateTimePicker>(tela, "date_mes").Value = new DateTime(2023, 1, 1);
+            Assert.Single(Linhas(Gerar(tela)).Select("codigo = '101'"));
         }
 
         [Fact]
