@@ -24,11 +24,10 @@ namespace financeiro2
                 // after all four finish, so the tables below are already filled.
                 var tarefaAtiva = new ParallelOptions() { TaskScheduler = TaskScheduler.FromCurrentSynchronizationContext() };
                 // The loaders are independent, with one exception. CarregaPagamento reads
-                // FormasDisponiveis, which CarregaParametros fills from parameter 78, so the
-                // payment list can come out empty if that parameter has not been read first.
+                // FormasDisponiveis, which CarregaParametros fills from parameter 78, so the two
+                // run one after the other in the same action.
                 Parallel.Invoke(tarefaAtiva,
-                    () => this.CarregaParametros(),
-                    () => this.CarregaPagamento(),
+                    () => { this.CarregaParametros(); this.CarregaPagamento(); },
                     () => this.CarregaCBTabelas(),
                     () => this.CarregaCBClientes()
                 );
