@@ -352,10 +352,17 @@ namespace financeiro2
                 if (Convert.ToDecimal(txt_acresc_dinheiro.Text) != valor_apor)
                 {
                     var x = Convert.ToDecimal(txt_acresc_dinheiro.Text) - valor_apor;
-                    // The remainder of rounding goes onto the first row of the table, whatever its
-                    // row state. Example: a 1,00 surcharge spread as 0,33 three times leaves 0,01,
-                    // and row 0 receives it.
-                    dtItens.Rows[0]["acrescimo_item"] = Convert.ToDecimal(dtItens.Rows[0]["acrescimo_item"]) + x;
+                    // The remainder of rounding goes onto the first live row of the table. Example:
+                    // a 1,00 surcharge spread as 0,33 three times leaves 0,01, and the first live
+                    // row receives it.
+                    for (int j = 0; j <= dtItens.Rows.Count - 1; j++)
+                    {
+                        if (dtItens.Rows[j].RowState != DataRowState.Deleted && dtItens.Rows[j].RowState != DataRowState.Detached)
+                        {
+                            dtItens.Rows[j]["acrescimo_item"] = Convert.ToDecimal(dtItens.Rows[j]["acrescimo_item"]) + x;
+                            break;
+                        }
+                    }
                 }
             }
 
@@ -376,13 +383,13 @@ namespace financeiro2
             if (rateioTotal)
             {
                 txt_acresc_dinheiro.Text = ((somaAcresc * (Convert.ToDecimal(txt_acresc_porcento.Text) / 100))).ToString("n2");
-                lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) + Convert.ToDecimal(txt_acresc_dinheiro.Text) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
+                lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) + Convert.ToDecimal(txt_acresc_dinheiro.Text) + Convert.ToDecimal(txtEntrega.Text) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
                 lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
             }
             else
             {
                 txt_acresc_dinheiro.Text = ((somaAcresc * (Convert.ToDecimal(txt_acresc_porcento.Text) / 100))).ToString("n2");
-                lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
+                lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) + Convert.ToDecimal(txtEntrega.Text) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
                 lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
             }
             jurosGravado = 0;
@@ -401,11 +408,11 @@ namespace financeiro2
                     if (dtItens.Rows[i].RowState != DataRowState.Deleted && dtItens.Rows[i].RowState != DataRowState.Detached)
                     {
                         // The gap is absorbed by the first live row. The loop stops there, and any
-                        // deleted or detached rows before it get their surcharge set to zero.
+                        // deleted rows before it are left untouched.
                         dtItens.Rows[i]["acrescimo_item"] = Convert.ToDecimal(dtItens.Rows[i]["acrescimo_item"]) - (jurosGravado - acresc);
                         break;
                     }
-                    else
+                    else if (dtItens.Rows[i].RowState != DataRowState.Deleted)
                     {
                         dtItens.Rows[i]["acrescimo_item"] = 0;
                     }
@@ -492,10 +499,17 @@ namespace financeiro2
             {
                 if (dtItens.Rows.Count > 0)
                 {
-                    // The rounding difference goes onto row 0 of the table even if that row is no
-                    // longer live. Example: a 1,00 discount spread over three equal items gives
-                    // 0,99, and row 0 receives the missing 0,01.
-                    dtItens.Rows[0]["desconto_item"] = Convert.ToDecimal(dtItens.Rows[0]["desconto_item"]) - (descGrav - desc);
+                    // The rounding difference goes onto the first live row of the table. Example:
+                    // a 1,00 discount spread over three equal items gives 0,99, and the first live
+                    // row receives the missing 0,01.
+                    for (int j = 0; j <= dtItens.Rows.Count - 1; j++)
+                    {
+                        if (dtItens.Rows[j].RowState != DataRowState.Deleted && dtItens.Rows[j].RowState != DataRowState.Detached)
+                        {
+                            dtItens.Rows[j]["desconto_item"] = Convert.ToDecimal(dtItens.Rows[j]["desconto_item"]) - (descGrav - desc);
+                            break;
+                        }
+                    }
                 }
             }
         }

@@ -316,6 +316,9 @@ namespace tests
             Chama(pdv, "txtEntrega_Validating", pdv, new CancelEventArgs());
             Assert.Equal(new[] { 3.33, 3.33, 3.34 }, pdv.dtItens.AsEnumerable().Select(r => (double)r["frete"]));
             Assert.Equal("R$ 157,85", pdv.lbl_liquido.Text);
+            // The commission worked out again keeps the delivery fee in the net total.
+            Chama(pdv, "txt_acresc_porcento_PreviewKeyDown", pdv, new PreviewKeyDownEventArgs(Keys.Tab));
+            Assert.Equal("R$ 157,85", pdv.lbl_liquido.Text);
         }
 
         [Fact]
