@@ -36,10 +36,10 @@ namespace financeiro2
                 if (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) > 0)
                 {
                     #region percentual de desconto
-                    // Math.Round with no digit count rounds to a whole percent before formatting.
-                    // For example, a 7.50 discount on a 60.00 sale gives 12.5, which rounds to 12
-                    // and is shown as "12,00".
-                    txt_desc_porcento.Text = Math.Round((Convert.ToDecimal(txt_desc_dinheiro.Text) * 100) / (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")))).ToString("n2");
+                    // Math.Round with two digits rounds the percent to hundredths before formatting.
+                    // For example, a 7.50 discount on a 60.00 sale gives 12.5, which is shown as
+                    // "12,50".
+                    txt_desc_porcento.Text = Math.Round((Convert.ToDecimal(txt_desc_dinheiro.Text) * 100) / (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", ""))), 2).ToString("n2");
                     #endregion
 
                     // The net total is gross minus discount plus surcharge. The difference starts
@@ -64,10 +64,10 @@ namespace financeiro2
                             {
                                 // When approval is refused, both discount fields are set back to
                                 // zero and the net total returns to the gross sale total. The
-                                // surcharge is not added back here.
+                                // surcharge is added back here.
                                 txt_desc_porcento.Text = "0,00";
                                 txt_desc_dinheiro.Text = "0,00";
-                                lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", ""))).ToString("c2");
+                                lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) + Convert.ToDecimal(txt_acresc_dinheiro.Text)).ToString("c2");
                                 lbl_diferenca.Text = (Convert.ToDecimal(lbl_liquido.Text.Replace("R$", ""))).ToString("c2");
                             }
                             else
@@ -97,8 +97,8 @@ namespace financeiro2
                                 if (confirma_senha)
                                 {
                                     // The money discount is rebuilt from the rounded percent, so
-                                    // it can shift from what was typed. With the same example,
-                                    // 7.50 typed on 60.00 becomes 60.00 × 12 / 100 = 7.20.
+                                    // it can shift slightly from what was typed. With the same
+                                    // example, 7.50 typed on 60.00 gives 60.00 × 12.5 / 100 = 7.50.
                                     txt_desc_dinheiro.Text = ((Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", ""))) * (Convert.ToDecimal(txt_desc_porcento.Text) / 100)).ToString("n2");
                                     lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text) + Convert.ToDecimal(txt_acresc_dinheiro.Text)).ToString("c2");
                                     lbl_diferenca.Text = (Convert.ToDecimal(lbl_liquido.Text.Replace("R$", ""))).ToString("c2");
@@ -106,10 +106,10 @@ namespace financeiro2
                                 else
                                 {
                                     txt_desc_dinheiro.Text = ((Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", ""))) * (Convert.ToDecimal(txt_desc_porcento.Text) / 100)).ToString("n2");
-                                    // Unlike the branch above, this net total leaves out the
+                                    // As in the branch above, this net total includes the
                                     // surcharge in txt_acresc_dinheiro. The difference
                                     // (lbl_diferenca) follows that figure.
-                                    lbl_liquido.Text = ((Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) ) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
+                                    lbl_liquido.Text = ((Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) ) - Convert.ToDecimal(txt_desc_dinheiro.Text) + Convert.ToDecimal(txt_acresc_dinheiro.Text)).ToString("c2");
                                     lbl_diferenca.Text = (Convert.ToDecimal(lbl_liquido.Text.Replace("R$", ""))).ToString("c2");
                                 }
 
@@ -416,8 +416,8 @@ namespace financeiro2
 
                 #region Verifica se há pedido carregado em tela, se houver, então libera o pedido do uso
                 // Before the screen is cleared, the order being replaced is released from use, so
-                // it is not left marked as in use.
-                if (dtPedido.Rows.Count > 0)
+                // it is not left marked as in use. An order held by another session is left alone.
+                if (dtPedido.Rows.Count > 0 && !Convert.ToBoolean(dtPedido.Rows[0]["em_uso"]))
                 {
                     AtualizarUso(false, Convert.ToInt32(dtPedido.Rows[0]["pedido"]));
                 }
@@ -687,8 +687,8 @@ namespace financeiro2
                         txtEntrega.Text = tot_entre.ToString();
                         lbl_total_vendas.Text = val_itens.ToString("c2");
                         txt_desc_dinheiro.Text = desc_item_volta.ToString("n2");
-                        // The discount percent is not rounded to a whole number here, unlike in
-                        // the discount validator. For example, 7.50 on 60.00 is shown as "12,50".
+                        // The discount percent is shown with two decimal places, as in the
+                        // discount validator. For example, 7.50 on 60.00 is shown as "12,50".
                         // Dividing by a zero item total throws.
                         txt_desc_porcento.Text = (Convert.ToDecimal(txt_desc_dinheiro.Text) * 100 / Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$ ", "").Replace("R$", ""))).ToString("n2");
                         lbl_troco.Text = Convert.ToDouble(dtPedido.Rows[0]["valor_troco"]).ToString("c2");

@@ -282,6 +282,11 @@ namespace tests
         {
             Item("1001");
             Item("1002", "12");
+            // 6,90 on 127,90 is 5,39 %, above the 5 % ceiling: the manager is asked, and refusing clears it.
+            pdv.txt_desc_dinheiro.Text = "6,90";
+            FechandoDialogos(() => Chama(pdv, "txt_desc_dinheiro_Validating", pdv, new CancelEventArgs()), Gerente(null));
+            Assert.Equal("0,00", pdv.txt_desc_dinheiro.Text);
+
             pdv.txt_desc_porcento.Text = "10,00";
             FechandoDialogos(() => Chama(pdv, "txt_desc_porcento_Validating", pdv, new CancelEventArgs()), Gerente(null));
             Assert.Equal("0,00", pdv.txt_desc_porcento.Text);
@@ -294,10 +299,10 @@ namespace tests
             Assert.Equal("R$ 115,11", pdv.lbl_liquido.Text);
             Assert.Equal(12.79, pdv.dtItens.AsEnumerable().Sum(r => (double)r["desconto_item"]), 2);
 
-            // In money, once approved: the percentage is rounded to a whole number.
+            // In money, once approved: the percentage is shown to two decimals.
             pdv.txt_desc_dinheiro.Text = "20,00";
             Assert.Empty(FechandoDialogos(() => Chama(pdv, "txt_desc_dinheiro_Validating", pdv, new CancelEventArgs())));
-            Assert.Equal("16,00", pdv.txt_desc_porcento.Text);
+            Assert.Equal("15,64", pdv.txt_desc_porcento.Text);
             Assert.Equal("R$ 107,90", pdv.lbl_liquido.Text);
         }
 

@@ -159,6 +159,15 @@ namespace tests
             Assert.Equal(5501, Convert.ToInt32(pdv.dtPedido.Rows[0]["pedido"]));
             Assert.Equal(2, pdv.dtItens.Rows.Count);
             Assert.True(lista.IsDisposed);
+
+            // An order another session holds stays marked when this PDV moves on to another one.
+            AbrePedido(5503, pdv);
+            Consulta.RetornaUpdate("UPDATE pedido SET em_uso = true WHERE empresa_id = 1 AND uso = 1 AND pedido = 5501");
+            pdv.txt_loc_pedido.Text = "5501";
+            pdv.txt_loc_pedido_PreviewKeyDown(pdv, new PreviewKeyDownEventArgs(Keys.Tab));
+            AbrePedido(5503, pdv);
+            Assert.True(Convert.ToBoolean(Valor("SELECT em_uso FROM pedido WHERE empresa_id = 1 AND uso = 1 AND pedido = 5501")));
+            Consulta.RetornaUpdate("UPDATE pedido SET em_uso = false WHERE empresa_id = 1 AND uso = 1 AND pedido IN (5501, 5503)");
         }
 
         [Fact]
