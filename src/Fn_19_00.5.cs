@@ -350,8 +350,8 @@ namespace financeiro2
                     this.txt_CNPJ_cliente.Focus();
                     throw new Exception("CNPJ inválido!");
                 }
-                // This length test uses the untrimmed text, unlike the check above.
-                if (this.txt_CNPJ_cliente.Text.Length == 11)
+                // This length test uses the trimmed text, like the check above.
+                if (this.txt_CNPJ_cliente.Text.Trim().Length == 11)
                 {
                     if (!padrao.utilitarios.ValidaCPF(this.txt_CNPJ_cliente.Text.Trim()))
                     {
