@@ -509,6 +509,7 @@ namespace financeiro2
 	                                                                    pi.record_id,
                                                                         pi.codigo,
                                                                         pi.atualizou_estoque,
+                                                                        pi.lotes,
                                                                         pi.produto as descricao,
                                                                         pi.quantidade,
                                                                         pi.unidade,

@@ -89,11 +89,11 @@ namespace financeiro2
                                 DataRow[] dr_lote;
                                 lst_lote_vendido.Clear();
 
-                                if (Convert.ToBoolean(dtItens.Rows[i]["controla_lote"]))
+                                if (Convert.ToBoolean(dtItens.Rows[i]["controla_lote"]) && !Convert.ToBoolean(dtItens.Rows[i]["atualizou_estoque"]))
                                 {
                                     quantidade_vendida = Convert.ToDouble(dtItens.Rows[i]["quantidade"]);
 
-                                    dr_lote = dt_lote.Select("codigo = '" + dtItens.Rows[i]["codigo"] + "' AND validade >= '" + DateTime.Now.Date + "'");
+                                    dr_lote = dt_lote.Select("codigo = '" + dtItens.Rows[i]["codigo"] + "' AND validade >= '" + DateTime.Now.Date + "' AND quantidade > 0");
 
                                     for (int t = 0; t < dr_lote.Length; t++)
                                     {
@@ -106,13 +106,14 @@ namespace financeiro2
                                         {
                                             if (quantidade_vendida <= Convert.ToDouble(dr_lote[t]["quantidade"]))
                                             {
-                                                lst_sql.Add("UPDATE produtos_lote SET quantidade = " + (Convert.ToDouble(dr_lote[t]["quantidade"]) - quantidade_vendida).ToString() +
+                                                lst_sql.Add("UPDATE produtos_lote SET quantidade = " + (Convert.ToDouble(dr_lote[t]["quantidade"]) - quantidade_vendida).ToString(CultureInfo.InvariantCulture) +
                                                 " WHERE record_id = " + dr_lote[t]["record_id"] + " AND lote = '" + dr_lote[t]["lote"] + "' AND codigo = '" + dr_lote[t]["codigo"] + "'  ");
 
                                                 lst_lote_vendido.Add(dr_lote[t]["lote"].ToString() + ";" + quantidade_vendida + ";" + dtItens.Rows[i]["item"] + ";" +
                                                 dr_lote[t]["codigo"] + ";" + dr_lote[t]["record_id"]);
 
                                                 dtItens.Rows[i]["lotes"] = string.Join("|", lst_lote_vendido);
+                                                dr_lote[t]["quantidade"] = Convert.ToDouble(dr_lote[t]["quantidade"]) - quantidade_vendida;
                                                 break;
                                             }
                                             else
@@ -126,6 +127,7 @@ namespace financeiro2
                                                 dtItens.Rows[i]["lotes"] = string.Join("|", lst_lote_vendido);
 
                                                 quantidade_vendida = quantidade_vendida - Convert.ToDouble(dr_lote[t]["quantidade"]);
+                                                dr_lote[t]["quantidade"] = 0;
                                             }
                                         }
                                     }

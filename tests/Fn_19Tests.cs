@@ -401,6 +401,15 @@ namespace tests
             // The order reloads with its three payment rows (each on an account of contas).
             pdv.PesquisaPedido(pedido, 0);
             Assert.Equal(3, pdv.dtFinanceiro.Rows.Count);
+
+            // Saved open (as payment type 30 saves it) and closed later: the lots are taken once.
+            Consulta.RetornaUpdate("UPDATE pedido SET situacao = false, em_uso = false WHERE empresa_id = 1 AND uso = 1 AND pedido = @p0", pedido);
+            pdv.PesquisaPedido(pedido, 0);
+            Application.DoEvents();
+            Assert.Empty(FecharVenda());
+            Assert.True(Convert.ToBoolean(Valor("SELECT situacao FROM pedido WHERE empresa_id = 1 AND uso = 1 AND pedido = @p0", pedido)));
+            Assert.Equal("L2030;10;2;1002;502|L2031;2;2;1002;503", Valor("SELECT lotes FROM pedido_item WHERE pedido = @p0 AND codigo = '1002'", pedido));
+            Assert.Equal("5.0000 0.0000 28.0000", Valor("SELECT string_agg(quantidade::text, ' ' ORDER BY validade) FROM produtos_lote WHERE codigo = '1002'"));
         }
 
         [Fact]
