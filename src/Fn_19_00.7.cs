@@ -58,13 +58,14 @@ namespace financeiro2
 
         public void txt_loc_pedido_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // Convert.ToInt32 throws on non-numeric text. The second argument 0 searches by order
+            // Text that is not a valid number is ignored. The second argument 0 searches by order
             // number, while the receipt field passes 1.
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
-                if (string.IsNullOrEmpty(txt_loc_pedido.Text) == false)
+                int numPedido;
+                if (string.IsNullOrEmpty(txt_loc_pedido.Text) == false && int.TryParse(txt_loc_pedido.Text.Trim(), out numPedido))
                 {
-                    PesquisaPedido(Convert.ToInt32(txt_loc_pedido.Text.Trim()), 0);
+                    PesquisaPedido(numPedido, 0);
                     this.HabilitarPaineis(true);
                     this.painelDadosCliente.Visible = false;
                     this.panelUserSenha.Visible = false;
@@ -76,9 +77,10 @@ namespace financeiro2
         {
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
-                if (string.IsNullOrEmpty(txt_loc_cupom.Text) == false)
+                int numCupom;
+                if (string.IsNullOrEmpty(txt_loc_cupom.Text) == false && int.TryParse(txt_loc_cupom.Text.Trim(), out numCupom))
                 {
-                    PesquisaPedido(Convert.ToInt32(txt_loc_cupom.Text.Trim()), 1);
+                    PesquisaPedido(numCupom, 1);
                     this.HabilitarPaineis(true);
                     this.painelDadosCliente.Visible = false;
                     this.panelUserSenha.Visible = false;
@@ -257,7 +259,7 @@ namespace financeiro2
         private void CB_nome_vendedor_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataRow[] foundRows;
-            foundRows = dtVendedores.Select("nome_vendedor = '" + CB_nome_vendedor.Text.Trim() + "'");
+            foundRows = dtVendedores.Select("nome_vendedor = '" + CB_nome_vendedor.Text.Trim().Replace("'", "''") + "'");
             if (foundRows.Length != 0)
             {
                 txt_cnpj_vendedor.Text = foundRows[0]["numero_vendedor"].ToString();
@@ -637,7 +639,10 @@ namespace financeiro2
                             var frm2 = new padrao.Pa_20_00();
                             frm2.ShowDialog();
                             if (frm2.libera == false)
-                                throw new Exception("Somente o gerente pode estornar um pedido cujo financeiro esteja fechado!");
+                            {
+                                MessageBox.Show("Somente o gerente pode estornar um pedido cujo financeiro esteja fechado!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
                         }
 
                     }
