@@ -394,6 +394,7 @@ namespace financeiro2
 
                     for (int i = 0; i < dtItens.Rows.Count; i++)
                     {
+                        if (dtItens.Rows[i].RowState == DataRowState.Deleted) continue;
                         list.Add("'" + dtItens.Rows[i]["codigo"].ToString().Replace("'", "''") + "'");
                     }
 
@@ -401,6 +402,7 @@ namespace financeiro2
 
                     for (int i = 0; i < dtItens.Rows.Count; i++)
                     {
+                        if (dtItens.Rows[i].RowState == DataRowState.Deleted) continue;
                         DataRow[] drs = dt.Select("codigo = '" + dtItens.Rows[i]["codigo"].ToString().Replace("'", "''") + "'");
                         if (drs.Length > 0)
                         {
@@ -561,14 +563,14 @@ namespace financeiro2
 
                         if (considera_desconto)
                         {
-                            txt_acresc_dinheiro.Text = (total * (Convert.ToDecimal(txt_acresc_porcento.Text) / 100)).ToString("n2");
+                            txt_acresc_porcento.Text = (total > 0 ? Convert.ToDecimal(txt_acresc_dinheiro.Text) / total * 100 : 0).ToString("n2");
 
                             lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) + Convert.ToDecimal(txt_acresc_dinheiro.Text) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
                             lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
                         }
                         else
                         {
-                            txt_acresc_dinheiro.Text = (total * (Convert.ToDecimal(txt_acresc_porcento.Text) / 100)).ToString("n2");
+                            txt_acresc_porcento.Text = (total > 0 ? Convert.ToDecimal(txt_acresc_dinheiro.Text) / total * 100 : 0).ToString("n2");
                             lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
                             lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
                         }
