@@ -463,7 +463,7 @@ namespace financeiro2
                 {
 
 
-                    if (!Convert.ToBoolean(dtPedido.Rows[0]["situacao"]))
+                    if (!Convert.ToBoolean(rows[0]["situacao"]))
                     {
                         double total = 0;
                         double total_porcento = 0;
@@ -492,7 +492,8 @@ namespace financeiro2
                         // The percentage is rounded to a whole number before it is shown with two
                         // decimals. Example: a surcharge of 15,00 on a base of 200,00 gives 7.5,
                         // which rounds to 8 and is displayed as "8,00".
-                        total_porcento = Math.Round((Convert.ToDouble(desp_acess * 100)) / Convert.ToDouble(total));
+                        if (total != 0)
+                            total_porcento = Math.Round((Convert.ToDouble(desp_acess * 100)) / Convert.ToDouble(total));
                         txt_acresc_porcento.Text = total_porcento.ToString("n2");
 
                         DataRow[] rows2 = dtParametros.Select("item = 78");
