@@ -16,9 +16,8 @@ namespace financeiro2
             // SelectedTab.
             tabControl1.ItemSize = new Size(0, 1);
             tabControl1.SizeMode = TabSizeMode.Fixed;
-            // Maximum is set once here, so changing qtd_boletos after construction moves the
-            // label's "de" count and the stop point but not the bar's Maximum; Value++ past the
-            // old Maximum throws.
+            // Maximum starts from the initial count here; each tick sets it again from
+            // qtd_boletos, so a count changed after construction also reaches the bars.
             pbEnviar.Maximum = qtd_boletos;
             pbPDF.Maximum = qtd_boletos;
             pbEmail.Maximum = qtd_boletos;
@@ -37,6 +36,7 @@ namespace financeiro2
                     picEnviar.Left = 39;
                 }
 
+                pbEnviar.Maximum = qtd_boletos;
                 pbEnviar.Value++;
                 lblEnviando.Text = "Enviando boleto " + pbEnviar.Value + " de " + qtd_boletos;
             }
@@ -60,6 +60,7 @@ namespace financeiro2
                     picPDF.Left = 39;
                 }
 
+                pbPDF.Maximum = qtd_boletos;
                 pbPDF.Value++;
                 lblPDF.Text = "Gerando PDF " + pbPDF.Value + " de " + qtd_boletos;
             }
@@ -81,6 +82,7 @@ namespace financeiro2
                     picEmail.Left = 39;
                 }
 
+                pbEmail.Maximum = qtd_boletos;
                 pbEmail.Value++;
                 lblEmail.Text = "Enviando E-mail " + pbEmail.Value + " de " + qtd_boletos;
             }
