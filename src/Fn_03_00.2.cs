@@ -221,7 +221,7 @@ namespace financeiro2
 
                     //MULTA
 
-                    if (string.IsNullOrEmpty(dts4.titulos.Rows[i]["codigo_desconto"].ToString()))
+                    if (string.IsNullOrEmpty(dts4.titulos.Rows[i]["redespacho"].ToString()))
                     {
 
                         dts4.titulos.Rows[i]["redespacho"] = drParametrosFinanceiro[0]["redespacho"].ToString();
