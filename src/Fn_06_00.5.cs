@@ -89,9 +89,9 @@ namespace financeiro2
         /// </summary>
         public void txtNumeroContratoServico_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if ((e.KeyCode != Keys.Return && e.KeyCode != Keys.Tab) || txtNumeroContratoServico.Text.Trim().Length == 0)
+            int numero;
+            if ((e.KeyCode != Keys.Return && e.KeyCode != Keys.Tab) || !int.TryParse(txtNumeroContratoServico.Text.Trim(), out numero))
                 return;
-            int numero = Convert.ToInt32(txtNumeroContratoServico.Text.Trim());
             btnNovoContratoServico_Click(sender, e);
             txtNumeroContratoServico.Text = numero.ToString();
             dtContratosServicos.Merge(Consulta.RetornaDataSet("SELECT ec.cliente_id AS contrato, ec.numero AS pedido, ec.implantacao, ec.responsavel, d.record_id AS diversos_id, d.nome, d.cgc_cic " +
