@@ -33,8 +33,8 @@ namespace financeiro2
         public void NovoPedido()
         {
             // Releases the in-use mark of the loaded order. The number is read from dtPedido, so
-            // this runs before the form data is cleared.
-            if (dtPedido.Rows.Count > 0)
+            // this runs before the form data is cleared. An order held by another session is left alone.
+            if (dtPedido.Rows.Count > 0 && !Convert.ToBoolean(dtPedido.Rows[0]["em_uso"]))
             {
                 AtualizarUso(false, Convert.ToInt32(dtPedido.Rows[0]["pedido"]));
             }
@@ -128,8 +128,9 @@ namespace financeiro2
             var ret = MessageBox.Show("Deseja fechar a tela do PDV?", "Fechar PDV", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (ret == DialogResult.Yes)
             {
-                // Releases the loaded order's in-use mark before the screen closes.
-                if (dtPedido.Rows.Count > 0)
+                // Releases the loaded order's in-use mark before the screen closes, unless another
+                // session holds it.
+                if (dtPedido.Rows.Count > 0 && !Convert.ToBoolean(dtPedido.Rows[0]["em_uso"]))
                 {
                     AtualizarUso(false, Convert.ToInt32(dtPedido.Rows[0]["pedido"]));
                 }
