@@ -102,7 +102,7 @@ namespace tests
         }
 
         [Fact]
-        public void J1_J24_J25_AbreComClienteVendedorEFormas_NovoPedidoMinimizaESai()
+        public void AbreComClienteVendedorEFormas_NovoPedidoMinimizaESai()
         {
             Assert.Equal("99999", pdv.txt_CNPJ_cliente.Text);
             Assert.Equal("233", pdv.txt_CNPJ_cliente.Tag.ToString());
@@ -131,7 +131,7 @@ namespace tests
         }
 
         [Fact]
-        public void J2_ClientePorDocumentoComboPesquisaENovoCadastro()
+        public void ClientePorDocumentoComboPesquisaENovoCadastro()
         {
             Cliente("52998224725");
             Assert.Equal(501, pdv.txt_CNPJ_cliente.Tag);
@@ -177,7 +177,7 @@ namespace tests
         }
 
         [Fact]
-        public void J3_VendedorPorNumeroComboEPesquisa()
+        public void VendedorPorNumeroComboEPesquisa()
         {
             pdv.txt_cnpj_vendedor.Text = "2";
             Chama(pdv, "txt_cnpj_vendedor_PreviewKeyDown", pdv, Enter);
@@ -205,7 +205,7 @@ namespace tests
         }
 
         [Fact]
-        public void J4_J5_ItensPorCodigoDeBarrasQuantidadeEEtiquetaDeBalanca()
+        public void ItensPorCodigoDeBarrasQuantidadeEEtiquetaDeBalanca()
         {
             Item("7891000100103");
             Item("1002", "12");
@@ -224,7 +224,7 @@ namespace tests
         }
 
         [Fact]
-        public void J6_PesquisaDeProdutoAdicionaOEscolhido()
+        public void PesquisaDeProdutoAdicionaOEscolhido()
         {
             FechandoDialogos(() => Chama(pdv, "btnLocProd_Click", pdv, EventArgs.Empty), d =>
             {
@@ -240,7 +240,7 @@ namespace tests
         }
 
         [Fact]
-        public void J7_TabelaDePrecoPorAtalhoEAlteracaoDosItens()
+        public void TabelaDePrecoPorAtalhoEAlteracaoDosItens()
         {
             Item("1001", "2");
             Item("2001");
@@ -259,7 +259,7 @@ namespace tests
         }
 
         [Fact]
-        public void J8_RemoverItemPedeOGerenteERenumera()
+        public void RemoverItemPedeOGerenteERenumera()
         {
             Assert.False(Campo<DataGridViewColumn>(pdv, "colUnitario").ReadOnly);
             Item("1001");
@@ -278,7 +278,7 @@ namespace tests
         }
 
         [Fact]
-        public void J9_DescontoAcimaDoTetoSoComOGerente()
+        public void DescontoAcimaDoTetoSoComOGerente()
         {
             Item("1001");
             Item("1002", "12");
@@ -307,7 +307,7 @@ namespace tests
         }
 
         [Fact]
-        public void J10_J11_ComissaoDoVendedorETaxaDeEntregaRateada()
+        public void ComissaoDoVendedorETaxaDeEntregaRateada()
         {
             Item("1001");
             Item("1002", "12");
@@ -327,7 +327,7 @@ namespace tests
         }
 
         [Fact]
-        public void J16_ComprovanteDaVendaComTaxaDeEntregaFechaOTotal()
+        public void ComprovanteDaVendaComTaxaDeEntregaFechaOTotal()
         {
             Item("1001", "2");
             pdv.txtEntrega.Text = "7,00";
@@ -349,7 +349,7 @@ namespace tests
         }
 
         [Fact]
-        public void J12_FormasDePagamentoPeloCaixaELimpar()
+        public void FormasDePagamentoPeloCaixaELimpar()
         {
             Ge_00_00.mestre.primeira_entrada_caixa = "";
             Item("1001", "2");
@@ -369,7 +369,7 @@ namespace tests
         }
 
         [Fact]
-        public void J13_FecharVendaGravaPedidoItensEstoqueLotesCaixaLivrosETitulos()
+        public void FecharVendaGravaPedidoItensEstoqueLotesCaixaLivrosETitulos()
         {
             Cliente("52998224725");
             Item("7891000100103");
@@ -413,7 +413,7 @@ namespace tests
         }
 
         [Fact]
-        public void J13_VendaVaziaNaoFecha()
+        public void VendaVaziaNaoFecha()
         {
             long pedidos = (long)Valor("SELECT count(*) FROM pedido");
             FecharVenda();
@@ -422,7 +422,7 @@ namespace tests
         }
 
         [Fact]
-        public void J14_LimiteDeCreditoParaAVendaAPrazoEOGerenteAltera()
+        public void LimiteDeCreditoParaAVendaAPrazoEOGerenteAltera()
         {
             Cliente("52998224725");
             Item("1001", "40");

@@ -60,7 +60,7 @@ namespace tests
         }
 
         [Fact]
-        public void J15_CupomAbreANotaComOsTotaisDoPedidoELimpaOPdvAoFechar()
+        public void CupomAbreANotaComOsTotaisDoPedidoELimpaOPdvAoFechar()
         {
             Fn_19_00 pdv = AbrePedido(5501);
             Chama(pdv, "btn_emitir_cupom_Click", pdv, EventArgs.Empty);
@@ -78,7 +78,7 @@ namespace tests
         }
 
         [Fact]
-        public void J15_NfceQuandoOParametro78Pede()
+        public void NfceQuandoOParametro78Pede()
         {
             Fn_19_00 pdv = AbrePedido(5501);
             pdv.emissor_cupom = 1;
@@ -89,7 +89,7 @@ namespace tests
         }
 
         [Fact]
-        public void J16_ImprimeORelatorioDoPedidoOuOComprovanteNaImpressora()
+        public void ImprimeORelatorioDoPedidoOuOComprovanteNaImpressora()
         {
             File.Delete(Settings.Default.SettingImpressora);
             Fn_19_00 pdv = AbrePedido(5501);
@@ -109,7 +109,7 @@ namespace tests
         }
 
         [Fact]
-        public void J17_EstornoDesfazOQueFecharVendaGravouEOCancelamentoAbreACfe()
+        public void EstornoDesfazOQueFecharVendaGravouEOCancelamentoAbreACfe()
         {
             Fn_19_00 pdv = AbrePedido(5502);
             Func<string> estoque = () => Valor("SELECT string_agg(quantidade::text, ' ' ORDER BY codigo) FROM estoque WHERE codigo IN ('5501', '5502')").ToString()
@@ -147,7 +147,7 @@ namespace tests
         }
 
         [Fact]
-        public void J18_ListaDePedidosCarregaOEscolhidoNoPdv()
+        public void ListaDePedidosCarregaOEscolhidoNoPdv()
         {
             Fn_19_00 pdv = AbrePdv();
             Chama(pdv, "btnLocalizaPedido_Click", pdv, EventArgs.Empty);
@@ -171,7 +171,7 @@ namespace tests
         }
 
         [Fact]
-        public void J19_CarneComOsTitulosDoPedido()
+        public void CarneComOsTitulosDoPedido()
         {
             Fn_19_00 pdv = AbrePedido(5501);
             Chama(pdv, "btn_emitir_carne_Click", pdv, EventArgs.Empty);
@@ -181,7 +181,7 @@ namespace tests
         }
 
         [Fact]
-        public void J20_BoletoAbreOsTitulosDoPedido()
+        public void BoletoAbreOsTitulosDoPedido()
         {
             Fn_19_00 pdv = AbrePedido(5501);
             Chama(pdv, "btn_emitir_boleto_Click", pdv, EventArgs.Empty);
@@ -192,7 +192,7 @@ namespace tests
         }
 
         [Fact]
-        public void J21_ConfiguracoesMudamAsFormasDoPdv()
+        public void ConfiguracoesMudamAsFormasDoPdv()
         {
             string original = Valor("SELECT campo_string FROM empresa_parametro WHERE empresa_id = 1 AND item = 78").ToString();
             try
@@ -222,7 +222,7 @@ namespace tests
         }
 
         [Fact]
-        public void J22_J23_TelasDeCaixaEAtalhos()
+        public void TelasDeCaixaEAtalhos()
         {
             Fn_19_00 pdv = AbrePdv();
             Chama(pdv, "ProcessCmdKey", new Message(), Keys.L | Keys.Alt);
