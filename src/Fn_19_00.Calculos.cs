@@ -1,4 +1,5 @@
 using Ionic.Zip;
+using Mestre.vendas.fiscal;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -315,11 +316,11 @@ namespace financeiro2
                 {
                     // Every branch adds the same item total, so under any value of this parameter
                     // the base for the surcharge percentage is the total of all live items.
-                    if (pegaparametrocomissao84 == 1 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == 1)
+                    if (pegaparametrocomissao84 == 1 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == (int)tipo_prod_nfe.material_uso_consumo)
                     {
                         somaAcresc += Math.Round(Convert.ToDecimal(dtItens.Rows[i]["total"]), 2);
                     }
-                    else if (pegaparametrocomissao84 == 2 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == 3)
+                    else if (pegaparametrocomissao84 == 2 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == (int)tipo_prod_nfe.mercadoria_revenda)
                     {
                         somaAcresc += Math.Round(Convert.ToDecimal(dtItens.Rows[i]["total"]), 2);
                     }

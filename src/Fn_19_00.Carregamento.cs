@@ -1,6 +1,7 @@
 namespace financeiro2
 {
     using Meus_Controles;
+    using Mestre.vendas.fiscal;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -714,7 +715,7 @@ namespace financeiro2
                                 if ((Convert.ToDouble(txt_qtd.Text) + total_produto) > Convert.ToDouble(produto.Rows[0]["estoque"]))
                                 {
                                     // Products of type 3 skip the stock limit.
-                                    if (Convert.ToInt32(produto.Rows[0]["tipo"]) == 3)
+                                    if (Convert.ToInt32(produto.Rows[0]["tipo"]) == (int)tipo_prod_nfe.mercadoria_revenda)
                                     { }
                                     else
                                         throw new Exception("A quantidade solicitada é maior do que a quantidade em estoque!");

@@ -1,5 +1,6 @@
 using Meus_Controles;
 using Mestre.classes;
+using Mestre.vendas.fiscal;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -534,14 +535,14 @@ namespace financeiro2
 
                                                     if (pegaparametrocomissao84 == 1)
                                                     {
-                                                        if (Convert.ToInt32(dtItens.Rows[i]["tipo"]) == 1)
+                                                        if (Convert.ToInt32(dtItens.Rows[i]["tipo"]) == (int)tipo_prod_nfe.material_uso_consumo)
                                                         {
                                                             total_parcial = total_parcial + Convert.ToDecimal(dtItens.Rows[i]["total"]);
                                                         }
                                                     }
                                                     else if (pegaparametrocomissao84 == 2)
                                                     {
-                                                        if (Convert.ToInt32(dtItens.Rows[i]["tipo"]) == 3)
+                                                        if (Convert.ToInt32(dtItens.Rows[i]["tipo"]) == (int)tipo_prod_nfe.mercadoria_revenda)
                                                         {
                                                             total_parcial = total_parcial + Convert.ToDecimal(dtItens.Rows[i]["total"]);
                                                         }

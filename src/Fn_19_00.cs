@@ -11,6 +11,7 @@ using Ionic.Zip;
 using Meus_Controles;
 using Mestre;
 using Mestre.classes;
+using Mestre.vendas.fiscal;
 using Newtonsoft.Json.Linq;
 using nota;
 using padrao;
@@ -478,9 +479,9 @@ namespace financeiro2
                                 // pegaparametrocomissao84 picks which items form the base. 1
                                 // counts only tipo 1, 2 only tipo 3, and 3 all items. Any other
                                 // value leaves the base at zero.
-                                if (pegaparametrocomissao84 == 1 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == 1)
+                                if (pegaparametrocomissao84 == 1 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == (int)tipo_prod_nfe.material_uso_consumo)
                                     total = total + Convert.ToDouble(dtItens.Rows[i]["total"]);
-                                else if (pegaparametrocomissao84 == 2 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == 3)
+                                else if (pegaparametrocomissao84 == 2 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == (int)tipo_prod_nfe.mercadoria_revenda)
                                     total = total + Convert.ToDouble(dtItens.Rows[i]["total"]);
                                 else if (pegaparametrocomissao84 == 3)
                                 {
@@ -493,7 +494,7 @@ namespace financeiro2
                         // decimals. Example: a surcharge of 15,00 on a base of 200,00 gives 7.5,
                         // which rounds to 8 and is displayed as "8,00".
                         if (total != 0)
-                            total_porcento = Math.Round((Convert.ToDouble(desp_acess * 100)) / Convert.ToDouble(total));
+                            total_porcento = Math.Round(desp_acess * 100 / total);
                         txt_acresc_porcento.Text = total_porcento.ToString("n2");
 
                         DataRow[] rows2 = dtParametros.Select("item = 78");
