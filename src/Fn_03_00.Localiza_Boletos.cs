@@ -109,7 +109,7 @@ namespace financeiro2
             }
             // An empty IN list is invalid SQL, so a single 0 is added when no slip was found; the
             // two queries below then simply return their own results for id 0.
-            if (l_transp.Count == 0) l_transp.Add(Convert.ToInt32(0));
+            if (l_transp.Count == 0) l_transp.Add(0);
             // Settings whose carrier is the company itself and whose cfo matches the
             // three-character bank code; when any exist, the first row overrides each client's own
             // values in every block below.

@@ -27,7 +27,6 @@ namespace financeiro2
             // advances once per segment. It is separate from sequencia_arquivo, which also counts
             // the header lines.
             Int32 sequencia_arquivo_3 = 1;
-            int linha_arquivo_400 = 0;
             DataView dvEnderecos = new System.Data.DataView(dtEnderecos);
             double valor_tt_arquivo = Convert.ToDouble(lblValBoletos.Text);
             // The generator receives sequencia_remessa + 1, which is the same value the field

@@ -1084,14 +1084,14 @@ namespace financeiro2
                 }
 
             }
-            catch (FileLoadException fl)
+            catch (FileLoadException)
             {
                 // The more specific file exceptions are caught before the general one, so they
                 // show their own messages. Conversion errors from malformed fields end up in the
                 // general handler, which shows the framework's message.
                 MessageBox.Show("Problemas ao carregar o arquivo!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            catch (FileNotFoundException fn)
+            catch (FileNotFoundException)
             {
                 MessageBox.Show("Arquivo de remessa não encontrado!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

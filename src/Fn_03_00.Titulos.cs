@@ -398,7 +398,6 @@ namespace financeiro2
                     // SE ESTIVER ZERADO BUSCA PARÂMETROS DA EMPRESA
                     if (dts4.titulos.Rows[i]["cod_dias_baixa"].ToString() == "0")
                     {
-                        DataRow[] drParametrosFinanceiro2 = dts2.empresa_clientes.Select("empresa_id = " + Empresa.ToString());
                         dts4.titulos.Rows[i]["cod_dias_baixa"] = drParametrosFinanceiro[0]["cod_dias_baixa"];
                         dts4.titulos.Rows[i]["dias_baixa"] = drParametrosFinanceiro[0]["dias_baixa"];
                     }

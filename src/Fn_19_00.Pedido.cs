@@ -154,7 +154,7 @@ namespace financeiro2
                     #region Variaveis
                     List<int> tipos = new List<int>();
                     tipos.AddRange(new int[] { 1, 2, 3, 19, 29, 30, 33 });
-                    double caixa = 0, total_recebido = 0;
+                    double total_recebido = 0;
                     #endregion
 
                     #region Atribuindo valores as variaveis
