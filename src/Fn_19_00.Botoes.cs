@@ -201,7 +201,7 @@ namespace financeiro2
             string[] rcgc = CB_nome_cliente.Text.Trim().Split(new char[1] { '-' });
             string cpfcgc = rcgc[rcgc.Length - 1];
             DataRow[] foundRows;
-            foundRows = dtClientes.Select("cgc_cic ='" + cpfcgc + "' ");
+            foundRows = dtClientes.Select("cgc_cic ='" + cpfcgc.Replace("'", "''") + "' ");
 
             if (foundRows.Length != 0)
             {
