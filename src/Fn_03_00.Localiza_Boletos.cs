@@ -288,33 +288,9 @@ namespace financeiro2
                     }
 
 
-                    // Fine type 2 is rounded to two decimals for banks 104 (layout 2 only), 237
-                    // and 033; for 001 and the rest the choice between percentage and fixed value
-                    // follows this slip's own fine code.
+                    // Fine type 2 is a percentage, which every bank takes rounded to two decimals.
                     if (dts4.sispag.Rows[i]["redespacho"].ToString() == "2")
-                    {
-                        if (configuracoes_banco.Banco_selecionado == "104" && configuracoes_banco.LayoutArquivo == 2)
-                            dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
-                        else if (configuracoes_banco.Banco_selecionado == "237")
-                            dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
-                        else if (configuracoes_banco.Banco_selecionado == "033")
-                            dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
-                        else if (configuracoes_banco.Banco_selecionado == "001")
-                        {
-                            // The choice uses this slip's own fine code.
-                            if (dts4.sispag.Rows[i]["redespacho"].ToString() == "1")
-                                dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["valor"]) * (Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]) / 100), 2);
-                            else if (dts4.sispag.Rows[i]["redespacho"].ToString() == "2")
-                                dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
-                        }
-                        else
-                        {
-                            if (dts4.sispag.Rows[i]["redespacho"].ToString() == "1")
-                                dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["valor"]) * (Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]) / 100), 2);
-                            else if (dts4.sispag.Rows[i]["redespacho"].ToString() == "2")
-                                dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
-                        }
-                    }
+                        dts4.sispag.Rows[i]["iss"] = Math.Round(Convert.ToDecimal(dts4.sispag.Rows[i]["iss"]), 2);
 
 
                     // Like the interest switch, this runs after the fine conversion and forces no
