@@ -448,9 +448,6 @@ namespace financeiro2
                     // or blank, unless a carrier row overrides it.
                     if (dts4.sispag.Rows[i]["cod_dias_baixa"].ToString() == "0" || string.IsNullOrEmpty(dts4.sispag.Rows[i]["cod_dias_baixa"].ToString()))
                     {
-                        cs_fn_cliente.cod_baixa = linha_baixa[0]["cod_dias_baixa"].ToString();
-                        // The checked write-off values are set again after the carrier rows below.
-                        cs_fn_cliente.dias_baixa = string.IsNullOrEmpty(linha_baixa[0]["dias_baixa"].ToString()) ? 0 : Convert.ToInt32(linha_baixa[0]["dias_baixa"].ToString());
                         dts4.sispag.Rows[i]["cod_dias_baixa"] = linha_baixa[0]["cod_dias_baixa"];
                         dts4.sispag.Rows[i]["dias_baixa"] = !string.IsNullOrEmpty(linha_baixa[0]["dias_baixa"].ToString()) ? linha_baixa[0]["dias_baixa"].ToString() : "0";
                     }
@@ -465,6 +462,7 @@ namespace financeiro2
                         dts4.sispag.Rows[i]["cod_dias_baixa"] = linha7[0]["cod_dias_baixa"];
                         dts4.sispag.Rows[i]["dias_baixa"] = linha7[0]["dias_baixa"];
                     }
+                    // The checked write-off values are the slip's own, after the carrier rows.
                     cs_fn_cliente.cod_baixa = dts4.sispag.Rows[i]["cod_dias_baixa"].ToString();
                     cs_fn_cliente.dias_baixa = string.IsNullOrEmpty(dts4.sispag.Rows[i]["dias_baixa"].ToString()) ? 0 : Convert.ToInt32(dts4.sispag.Rows[i]["dias_baixa"]);
                 }
