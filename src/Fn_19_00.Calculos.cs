@@ -413,10 +413,6 @@ namespace financeiro2
                         dtItens.Rows[i]["acrescimo_item"] = Convert.ToDecimal(dtItens.Rows[i]["acrescimo_item"]) - (jurosGravado - acresc);
                         break;
                     }
-                    else if (dtItens.Rows[i].RowState != DataRowState.Deleted)
-                    {
-                        dtItens.Rows[i]["acrescimo_item"] = 0;
-                    }
                 }
             }
         }
