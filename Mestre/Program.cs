@@ -17,6 +17,8 @@ namespace Mestre
             CultureInfo.DefaultThreadCurrentUICulture = cultura;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception that leaves a screen's handler is shown as the screens' own catch blocks do, and the program goes on.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             Application.Run(new Ge_00_00());
         }
     }
