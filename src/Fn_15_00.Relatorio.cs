@@ -334,10 +334,10 @@ namespace financeiro2
                         // price.
                         if (rbNaoFaturado.Checked)
                         {
-                            // The stock query names the product column "nome", so the sort
-                            // expression is rewritten to match. This changes the field for later
-                            // use as well.
-                            Order_BY_combo = Order_BY_combo.Replace("ni.produto", "ni.nome");
+                            // The stock query names the product column "nome" and has no
+                            // unitario (the sale price is ev.valor), so the sort expression is
+                            // rewritten to match. This changes the field for later use as well.
+                            Order_BY_combo = Order_BY_combo.Replace("ni.produto", "ni.nome").Replace("ni.unitario", "ev.valor");
                             DataTable dt1 = new DataTable();
                             // A copy is taken before dt is cleared, so the sold codes can still be
                             // read.

@@ -207,6 +207,16 @@ namespace tests
             Assert.Empty(linhas.Select("codigo = '101'"));
             Assert.Equal("102/0/5/20 103/0/0/30", Resumo(linhas.Select("codigo IN ('102', '103')").CopyToDataTable(), "codigo", "quantidade", "estoque", "val_unit"));
 
+            // Sorted by UNITÁRIO, the same rows follow the sale price, both ways.
+            C<ComboBox>(tela, "cb_ordem").SelectedItem = "UNITÁRIO";
+            foreach (bool crescente in new[] { true, false })
+            {
+                Marcar(tela, crescente ? "rb_crescente" : "rb_decrescente");
+                double[] precos = Linhas(Gerar(tela)).AsEnumerable().Select(r => Convert.ToDouble(r["val_unit"])).ToArray();
+                Assert.Equal(crescente ? precos.OrderBy(p => p) : precos.OrderByDescending(p => p), precos);
+                Assert.Equal(linhas.Rows.Count, precos.Length);
+            }
+
             // Num mês sem vendas, todos os produtos ativos saem.
             C<DateTimePicker>(tela, "date_mes").Value = new DateTime(2023, 1, 1);
             Assert.Single(Linhas(Gerar(tela)).Select("codigo = '101'"));
