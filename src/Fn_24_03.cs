@@ -454,6 +454,9 @@ namespace financeiro2
                     "'"+  drTitulo["titulo"].ToString().Replace("'", "''") +"'," +
                     "'"+  String.Join(Environment.NewLine, logs).Replace("'","''").Replace("'","''") +"'" +
                     ")");
+            // The boleto's own row takes the due date and value the bank accepted.
+            if (valores_alterados.Count > 0)
+                sql.Add("UPDATE sispag SET" + String.Join(",", valores_alterados) + " WHERE empresa_id = " + Empresa.ToString() + " AND record_id = " + drTitulo["record_id"].ToString());
             try
             {
                 Int64 retorno = Consulta.RetornaUpdate(sql);

@@ -95,6 +95,8 @@ namespace tests
             Assert.Contains("\"valorAtual\":95.5", boleto.Replace(" ", ""));
             string log = new comandos_sql().RetornaDataSet("SELECT campos_alterados FROM logs WHERE formulario = @p0 AND campo_principal = @p1", "Fn_24_03", "403").Tables[0].Rows[0][0].ToString();
             Assert.Equal(string.Join(Environment.NewLine, "Título Alterado: 403", "Vencimento de 10/02/2027 para 15/03/2027", "Valor de 90,00 para 95,50"), log);
+            DataRow sispag = new comandos_sql().RetornaDataSet("SELECT vencimento, valor FROM sispag WHERE record_id = @p0", 403).Tables[0].Rows[0];
+            Assert.Equal(new object[] { new DateTime(2027, 3, 15), 95.50m }, sispag.ItemArray);
         }
 
         [Fact]
@@ -109,6 +111,7 @@ namespace tests
             Controle<CheckBox>(tela, "ckValor").Checked = true;
             Assert.Equal("O banco recusou a alteração (400):" + Environment.NewLine + "alteracaoValor.novoValorNominal: o valor deve ser maior que zero.", Enviar(tela));
             Assert.Empty(new comandos_sql().RetornaDataSet("SELECT * FROM logs WHERE campo_principal = @p0", "401").Tables[0].Rows);
+            Assert.Equal(150m, new comandos_sql().RetornaDataSet("SELECT valor FROM sispag WHERE record_id = @p0", 401).Tables[0].Rows[0][0]);
         }
 
         [Fact]
