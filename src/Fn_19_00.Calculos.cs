@@ -314,8 +314,8 @@ namespace financeiro2
             {
                 if (dtItens.Rows[i].RowState != DataRowState.Deleted && dtItens.Rows[i].RowState != DataRowState.Detached)
                 {
-                    // Every branch adds the same item total, so under any value of this parameter
-                    // the base for the surcharge percentage is the total of all live items.
+                    // As on the commission handlers: 1 counts only tipo 1, 2 only tipo 3, 3 every
+                    // item, and any other value leaves the base at zero.
                     if (pegaparametrocomissao84 == 1 && Convert.ToInt32(dtItens.Rows[i]["tipo"]) == (int)tipo_prod_nfe.material_uso_consumo)
                     {
                         somaAcresc += Math.Round(Convert.ToDecimal(dtItens.Rows[i]["total"]), 2);
@@ -325,10 +325,6 @@ namespace financeiro2
                         somaAcresc += Math.Round(Convert.ToDecimal(dtItens.Rows[i]["total"]), 2);
                     }
                     else if (pegaparametrocomissao84 == 3)
-                    {
-                        somaAcresc += Math.Round(Convert.ToDecimal(dtItens.Rows[i]["total"]), 2);
-                    }
-                    else
                     {
                         somaAcresc += Math.Round(Convert.ToDecimal(dtItens.Rows[i]["total"]), 2);
                     }

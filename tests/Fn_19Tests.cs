@@ -327,6 +327,27 @@ namespace tests
         }
 
         [Fact]
+        public void ComissaoSoSobreMercadoriaDeRevendaComParametro84Igual2()
+        {
+            // Parameter 84 = 2: only tipo 3 items (1002, made resale goods here) form the commission's base.
+            Consulta.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = 2 WHERE empresa_id = 1 AND item = 84");
+            Consulta.RetornaUpdate("UPDATE estoque SET tipo = 3 WHERE empresa_id = 1 AND codigo = '1002'");
+            try
+            {
+                pdv.CarregaParametros();
+                Item("1001");
+                Item("1002", "2");
+                Chama(pdv, "txt_acresc_porcento_PreviewKeyDown", pdv, new PreviewKeyDownEventArgs(Keys.Tab));
+                Assert.Equal("0,85", pdv.txt_acresc_dinheiro.Text);
+            }
+            finally
+            {
+                Consulta.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = 3 WHERE empresa_id = 1 AND item = 84");
+                Consulta.RetornaUpdate("UPDATE estoque SET tipo = 1 WHERE empresa_id = 1 AND codigo = '1002'");
+            }
+        }
+
+        [Fact]
         public void ComprovanteDaVendaComTaxaDeEntregaFechaOTotal()
         {
             Item("1001", "2");
