@@ -1627,7 +1627,7 @@ namespace financeiro2
             // 
             // cNPJDataGridViewTextBoxColumn
             // 
-            this.cNPJDataGridViewTextBoxColumn.DataPropertyName = "CNPJ";
+            this.cNPJDataGridViewTextBoxColumn.DataPropertyName = "cnpj";
             this.cNPJDataGridViewTextBoxColumn.HeaderText = "CNPJ";
             this.cNPJDataGridViewTextBoxColumn.Width = 110;
             this.cNPJDataGridViewTextBoxColumn.Name = "cNPJDataGridViewTextBoxColumn";
@@ -1658,6 +1658,7 @@ namespace financeiro2
             // 
             this.email.DataPropertyName = "email";
             this.email.HeaderText = "E-mail (duplo clique)";
+            this.email.ReadOnly = true;
             this.email.Width = 200;
             this.email.Name = "email";
             // 

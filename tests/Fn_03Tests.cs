@@ -291,9 +291,13 @@ namespace tests
             Assert.Equal(3, grid.Rows.Count);
             Assert.Equal(new[] { "CLIENTE JUROS PROPRIOS LTDA", "financeiro@juros.com.br" }, new[] { "clienteDataGridViewTextBoxColumn", "email" }.Select(c => linha("30130130000101").Cells[c].Value.ToString()));
             Assert.Equal(System.Drawing.Color.Red, linha("30230230000102").DefaultCellStyle.BackColor);
+            grid.Sort(grid.Columns["cNPJDataGridViewTextBoxColumn"], System.ComponentModel.ListSortDirection.Descending);
+            Assert.Equal(new[] { "30330330000103", "30230230000102", "30130130000101" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cNPJDataGridViewTextBoxColumn"].Value.ToString()));
 
-            // Two addresses: the picker offers both and the chosen one goes to the cell.
+            // Two addresses: the picker offers both and the chosen one goes to the cell, though a
+            // double-click by mouse first tries to open the cell's editor.
             grid.CurrentCell = linha("30330330000103").Cells["email"];
+            grid.BeginEdit(false);
             List<string> vistos = new List<string>();
             Chama("gridEmail_CellDoubleClick", new object[] { null, new DataGridViewCellEventArgs(8, grid.CurrentCell.RowIndex) }, dialogo =>
             {
