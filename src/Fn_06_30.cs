@@ -286,7 +286,7 @@ namespace financeiro2
                caixa_id.ToString() + "," + tipo.ToString() + ",'" + vencimento.ToString() + "'," + Pedido.ToString() + ",36," + parcela.ToString() + "," + dtFinanceiro.Rows.Count.ToString() +
                ",'" + (padrao.utilitarios.RetornaNumeros(Fn_06_00.fn_06_00.txtCgcCicClienteServico.Text)) + "'," + total.ToString().Replace(".", "").Replace(",", ".") +
                "," + auxiliar.ToString() + ",'" + (Convert.ToString(Fn_06_00.fn_06_00.txtCgcCicClienteServico.Tag) ?? "").Replace("'", "''") +
-               "','" + (Fn_06_00.fn_06_00.txtCgcCicClienteServico.Text.Length > 50 ? Fn_06_00.fn_06_00.txtCgcCicClienteServico.Text.Substring(0, 50) : Fn_06_00.fn_06_00.txtCgcCicClienteServico.Text).Replace("'", "''") + "','" +
+               "','" + (Fn_06_00.fn_06_00.txtClienteServico.Text.Length > 50 ? Fn_06_00.fn_06_00.txtClienteServico.Text.Substring(0, 50) : Fn_06_00.fn_06_00.txtClienteServico.Text).Replace("'", "''") + "','" +
                DateTime.Now.ToString("HH:mm") + "'," + nota.ToString() + "," + cupom.ToString() + ",'" + DateTime.Now.ToString() + "',false," + nrocomum.ToString() +
                "," + nrocomum.ToString() + "," + titulo.ToString() + ",0,1, '" + (banco ?? "").Replace("'", "''") + "','" + (agencia ?? "").Replace("'", "''") + "','" + (conta ?? "").Replace("'", "''") + "','" + (cheque ?? "").Replace("'", "''") + "')";
 

@@ -233,6 +233,7 @@ namespace tests
 
             Assert.Equal("1:100:112:200 3:200:113:200 6:75,25:112:200 6:75,25:112:200", string.Join(" ", Sql("SELECT tipo, valor, auxiliar, caixa_id FROM caixa_movimento WHERE empresa_id = 1 AND uso = 36 AND pedido = 203 ORDER BY tipo, parcela")
                 .AsEnumerable().Select(r => r["tipo"] + ":" + r["valor"] + ":" + r["auxiliar"] + ":" + r["caixa_id"])));
+            Assert.Equal(new[] { contratos.txtClienteServico.Text }, Sql("SELECT DISTINCT nome_conta FROM caixa_movimento WHERE empresa_id = 1 AND uso = 36 AND pedido = 203").AsEnumerable().Select(r => r[0].ToString()));
             Assert.Equal(new[] { "CONTRATO N°: 203 Parc: 1/1", "CONTRATO N°: 203 Parc: 1/2", "CONTRATO N°: 203 Parc: 2/2" },
                 Sql("SELECT complemento FROM titulos WHERE empresa_id = 1 AND uso = 36 AND pedido = 203 ORDER BY titulo").AsEnumerable().Select(r => r[0].ToString()));
             DataTable corrente = Sql("SELECT auxiliar_conta, valor FROM corrente WHERE empresa_id = 1 AND uso = 36 AND pedido = 203 ORDER BY numero");
