@@ -29,9 +29,9 @@ namespace financeiro2
             Int32 sequencia_arquivo_3 = 1;
             DataView dvEnderecos = new System.Data.DataView(dtEnderecos);
             double valor_tt_arquivo = Convert.ToDouble(lblValBoletos.Text);
-            // The generator receives sequencia_remessa + 1, which is the same value the field
-            // holds after the increment below. Both must stay in step.
-            remessa_cobranca montar_arquivo = new remessa_cobranca(valor_tt_arquivo, sequencia_remessa + 1);
+            // The generator receives the saved number plus one, which is the same value the field
+            // holds after the assignment below. Both must stay in step.
+            remessa_cobranca montar_arquivo = new remessa_cobranca(valor_tt_arquivo, Convert.ToInt32(lblNroRemessa.Text) + 1);
             // Commits pending grid and binding edits. Without this, a checkbox the user just
             // clicked would not yet be in the "selecionado" column that the loop reads.
             gridRemessa.EndEdit();
@@ -47,10 +47,10 @@ namespace financeiro2
             // is recorded as "1".
             if (this.cnpj_emitente.Length == 14) tipo_inscricao_emitente = "2";
             else tipo_inscricao_emitente = "1";
-            // The sequence is raised before the file name is built, so the name and the headers
-            // both carry the new number. It is raised even if the file later fails, and it is
-            // persisted only on success.
-            this.sequencia_remessa++;
+            // The sequence is the saved number (the label) plus one, set before the file name is
+            // built, so the name, the headers and the rows all carry the new number. It is
+            // persisted only on success, and a run after a failed one takes the same number.
+            this.sequencia_remessa = Convert.ToInt32(lblNroRemessa.Text) + 1;
 
             switch (configuracoes_banco.Banco_selecionado)
             {
@@ -763,7 +763,7 @@ namespace financeiro2
 
             // On any generator error the file is deleted. The sequence is not saved to the
             // database and the labels keep their old value, but the dataset rows and the in-memory
-            // sequence have already been changed.
+            // sequence have already been changed; the next run starts again from the label.
             if (!string.IsNullOrEmpty(montar_arquivo.erros_remessa.ToString()))
             {
                 MessageBox.Show("Erros ao montar o arquivo de remessa:\n" + montar_arquivo.erros_remessa.ToString());

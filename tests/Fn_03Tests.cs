@@ -257,6 +257,15 @@ namespace tests
             Assert.Null(linhas);
             Assert.Equal(-1, Convert.ToInt32(Consulta("SELECT remessa FROM sispag WHERE record_id = 305").Rows[0][0]));
             Assert.Equal(10, Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE record_id = 301").Rows[0][0]));
+            // Another boleto ticked and the file made again: number 11 for the file name, the boleto and parameter 55.
+            DataTable sispag = C<dataset.dts4>("dts4").sispag;
+            Linha(sispag, 3005)["selecionado"] = false;
+            Linha(sispag, 3001)["selecionado"] = true;
+            Assert.Empty(Chama("tbrGerarRemessa_Click"));
+            for (int i = 0; i < 50 && Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE record_id = 301").Rows[0][0]) == 10; i++)
+                Thread.Sleep(100);
+            Assert.EndsWith("0011.REM", Directory.GetFiles(Path.Combine("Bancos", "SISCOB", "REMESSAS"), "*.REM", SearchOption.AllDirectories).Single());
+            Assert.Equal(new[] { 11, 11 }, new[] { "SELECT remessa FROM sispag WHERE record_id = 301", "SELECT campo_valor FROM empresa_parametro WHERE record_id = 301" }.Select(q => Convert.ToInt32(Consulta(q).Rows[0][0])));
         }
 
         [Fact]
