@@ -468,11 +468,15 @@ namespace financeiro2
                 }
                 else
                 {
-                    // Shown once for every slip, because the missing company row is detected
-                    // inside the loop.
+                    // Shown for every slip while the parameter screen can't be opened. When it
+                    // opens, its own search loads and works out the slips again, so this loop
+                    // stops there.
                     MessageBox.Show("Parâmetros financeiros do cliente não configurados corretamente! Verifique!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     if (imgPar.Visible)
+                    {
                         imgPar_Click(new object(), new EventArgs());
+                        break;
+                    }
                 }
 
                 // Checked for every row, including rows where the settings above were skipped, so

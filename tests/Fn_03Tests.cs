@@ -182,6 +182,11 @@ namespace tests
             Assert.Equal(new[] { 3004 }, C<Grid3>("gridRemessa").Rows.Cast<DataGridViewRow>().Where(r => r.DefaultCellStyle.BackColor == System.Drawing.Color.Red)
                 .Select(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["titulo"])));
             Assert.True(C<ToolStripButton>("tbrGerarRemessa").Enabled);
+            // Without the company's row: one message and the parameter screen, whose own search reads the row again; no slip is worked out twice.
+            var juros = sispag.AsEnumerable().ToDictionary(r => r["titulo"].ToString(), r => r["txa_mensal_juro"].ToString());
+            C<dataset.dts2>("dts2").empresa_clientes.Clear();
+            Assert.Single(Chama("btnLocalizaBoletos_Click"), d => d == "Parâmetros financeiros do cliente não configurados corretamente! Verifique!");
+            Assert.Equal(juros, sispag.AsEnumerable().ToDictionary(r => r["titulo"].ToString(), r => r["txa_mensal_juro"].ToString()));
 
             C<RadioButton>("rbRemGeradas").Checked = true;
             Chama("btnLocalizaBoletos_Click");
